@@ -2,7 +2,7 @@ using Model;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
 
-namespace DAL
+namespace ELDEREN.DAL
 {
     /// <summary>
     /// The class name differs from the file name and stays as it stands; the class is empty.

@@ -1,4 +1,3 @@
-using MyLineChart;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System.Windows.Forms;
@@ -7,9 +6,7 @@ using System.Windows.Forms;
 using System.Data.Sql;
 using System.Data.SqlClient;
 using ComponentFactory.Krypton.Toolkit;
-using DataGridViewEx;
 using System.Security.Cryptography;
-using SpecialWayOrder;
 
 
 

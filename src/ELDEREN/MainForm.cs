@@ -369,7 +369,63 @@ namespace ELDEREN
    
        #endregion
        #endregion
-   
+
+    /// <summary>
+    /// Until a user logs in, only the file menu's exit stays on.
+    /// </summary>
+    public void Enabl_Controls(bool enable)
+    {
+        foreach (ToolStripItem item in menuStrip1.Items)
+            item.Enabled = enable;
+        foreach (ToolStripItem item in men_file.DropDownItems)
+            item.Enabled = enable;
+        men_file.Enabled = true;
+        men_exit.Enabled = true;
+        lbl_user.Text = enable ? DAL.DAL_General.Entered_user.usr_name : "";
+        lbl_database.Text = new MySqlConnectionStringBuilder(Properties.Settings.Default.ConnectionString).Database;
+    }
+
+    private void MainForm_Load(object sender, EventArgs e)
+    {
+        frm_login = new frm_user_LogIn();
+        frm_login.MdiParent = this;
+        frm_login.Show();
+    }
+
+    private void tim_clock_Tick(object sender, EventArgs e)
+    {
+        digitalDisplayControl1.DigitText =
+            DateTime.Now.ToString("hh:mm:ss tt", CultureInfo.InvariantCulture);
+    }
+
+    private void men_file_changepassword_Click(object sender, EventArgs e)
+    {
+        new frm_ChangePassword().ShowDialog(this);
+    }
+
+    private void men_setting_Click(object sender, EventArgs e)
+    {
+        new frm_user_setting().ShowDialog(this);
+    }
+
+    /// <summary>
+    /// Hides the window and its screens until the signed-in user's password is given.
+    /// </summary>
+    private void men_lock_Click(object sender, EventArgs e)
+    {
+        frm_lockscreen_password frm_lock = new frm_lockscreen_password();
+        frm_lock.password = DAL.DAL_General.Entered_user.usr_password;
+        Hide();
+        while (!frm_lock.ok_close)
+            frm_lock.ShowDialog();
+        Show();
+    }
+
+    private void men_exit_Click(object sender, EventArgs e)
+    {
+        Application.Exit();
+    }
+
     int x = 0;
     System.Data.DataTable DT_MINQUNTITY = new DataTable();
     private System.ComponentModel.IContainer components = null;

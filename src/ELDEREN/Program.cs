@@ -16,5 +16,12 @@ namespace ELDEREN
         /// </summary>
         public static MainForm main_form_refence;
         public  static  ToolTip toolTip1;
+
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.Run(new MainForm());
+        }
     }
 }

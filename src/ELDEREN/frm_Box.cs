@@ -4,7 +4,7 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using DAL;
+using ELDEREN.DAL;
 using ComponentFactory.Krypton.Toolkit;
 namespace ELDEREN
 {

@@ -153,5 +153,44 @@ namespace ELDEREN
             ((ISupportInitialize) this.ep).EndInit();
             base.ResumeLayout(false);
         }
+
+        private void frmChangePassword_Load(object sender, EventArgs e)
+        {
+            this.txtOldPassword.PasswordChar = this.txtNewPassword.PasswordChar = this.txtConfirmPassword.PasswordChar = '*';
+        }
+
+        /// <summary>
+        /// The old password must be the signed-in user's, and the new one must be given and
+        /// confirmed; then it is stored, so the next log-in needs it.
+        /// </summary>
+        private void btn_save_Click(object sender, EventArgs e)
+        {
+            this.ep.Clear();
+            if (this.txtOldPassword.Text != this.usr.usr_password)
+            {
+                this.ep.SetError(this.txtOldPassword, "كلمة المرور القديمة غير صحيحة");
+                return;
+            }
+            if (this.txtNewPassword.Text.Length == 0)
+            {
+                this.ep.SetError(this.txtNewPassword, "أدخل كلمة المرور الجديدة");
+                return;
+            }
+            if (this.txtNewPassword.Text != this.txtConfirmPassword.Text)
+            {
+                this.ep.SetError(this.txtConfirmPassword, "كلمة المرور غير مطابقة");
+                return;
+            }
+            this.usr.usr_password = this.txtNewPassword.Text;
+            this.dal_usr.change_password(this.usr);
+            DAL.DAL_General.Entered_user.usr_password = this.usr.usr_password;
+            MessageBox.Show("تم تغيير كلمة المرور بنجاح", "رسالة تنبيه", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            base.Close();
+        }
+
+        private void btn_close_Click(object sender, EventArgs e)
+        {
+            base.Close();
+        }
     }
 }

@@ -140,5 +140,24 @@ namespace ELDEREN
             ((ISupportInitialize) this.ep).EndInit();
             base.ResumeLayout(false);
         }
+
+        /// <summary>
+        /// The caller's password unlocks; any other is marked wrong and the window stays.
+        /// </summary>
+        private void btn_ok_Click(object sender, EventArgs e)
+        {
+            if (this.txt_password.Text != this.password)
+            {
+                this.ep.SetError(this.txt_password, "كلمة المرور خاطئة");
+                return;
+            }
+            this.ok_close = true;
+            base.Close();
+        }
+
+        private void btn_close_Click(object sender, EventArgs e)
+        {
+            base.Close();
+        }
     }
 }

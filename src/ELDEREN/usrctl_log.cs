@@ -121,6 +121,7 @@ namespace ELDEREN
             this.lbl_ok.Name = "lbl_ok";
             this.lbl_ok.Size = new System.Drawing.Size(26, 19);
             this.lbl_ok.TabIndex = 3;
+            this.lbl_ok.Values.Text = "✔";
             this.lbl_ok.Visible = false;
             this.lbl_ok.Click += new System.EventHandler(this.lbl_ok_Click);
             // 
@@ -142,6 +143,66 @@ namespace ELDEREN
             this.ResumeLayout(false);
             this.PerformLayout();
 
+        }
+
+        /// <summary>
+        /// A click on the picture or the name opens the password box and its OK mark.
+        /// </summary>
+        private void pnl_pic_Click(object sender, EventArgs e)
+        {
+            txt_password.Visible = true;
+        }
+
+        private void label1_Click(object sender, EventArgs e)
+        {
+            pnl_pic_Click(sender, e);
+        }
+
+        private void txt_password_VisibleChanged(object sender, EventArgs e)
+        {
+            lbl_ok.Visible = txt_password.Visible;
+            txt_password.Clear();
+            txt_password.Focus();
+        }
+
+        /// <summary>
+        /// The user of this tile (its Tag holds usr_id) logs in when the password is right, and the
+        /// main window is turned on; otherwise the log-in window stays.
+        /// </summary>
+        private void lbl_ok_Click(object sender, EventArgs e)
+        {
+            Model.User usr = new DAL.DAL_User().log_in((int)Tag, txt_password.Text);
+            if (usr == null)
+            {
+                MessageBox.Show("كلمة المرور غير صحيحة", "تسجيل الدخول", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                txt_password.Focus();
+                return;
+            }
+            DAL.DAL_General.Entered_user = usr;
+            Program.main_form_refence.Enabl_Controls(true);
+            FindForm().Close();
+        }
+
+        private void pnl_pic_MouseHover(object sender, EventArgs e)
+        {
+            lbl_top.BackColor = lbl_button.BackColor = lbl_left.BackColor = lbl_right.BackColor = Color.Orange;
+        }
+
+        private void pnl_pic_MouseLeave(object sender, EventArgs e)
+        {
+            lbl_top.BackColor = lbl_button.BackColor = lbl_left.BackColor = lbl_right.BackColor = Color.LemonChiffon;
+        }
+
+        /// <summary>
+        /// With no picture of the user, the tile shows the first letter of the name.
+        /// </summary>
+        private void pnl_pic_Paint(object sender, PaintEventArgs e)
+        {
+            if (pnl_pic.BackgroundImage != null || lbl_username.Text.Length == 0)
+                return;
+            using (Font font = new Font(Font.FontFamily, 30, FontStyle.Bold))
+                TextRenderer.DrawText(e.Graphics, lbl_username.Text.Substring(0, 1), font, pnl_pic.ClientRectangle, Color.SteelBlue,
+                    TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
         }
 
 

@@ -1,0 +1,6 @@
+namespace ELDEREN.DAL
+{
+    public class DAL_Medicin
+    {
+    }
+}

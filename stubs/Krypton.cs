@@ -1,0 +1,195 @@
+// Stand-in for the Krypton Toolkit (ComponentFactory.Krypton.Toolkit), which no package registry
+// here serves. Each Krypton control derives from the matching Windows Forms control; palette and
+// state objects only hold what the designers set, with no theming. Values.Text shows as the
+// control's text. KryptonForm shows its ButtonSpecs as clickable buttons.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace ComponentFactory.Krypton.Toolkit
+{
+    public enum PaletteModeManager { ProfessionalSystem, ProfessionalOffice2003, Office2007Blue, Office2007Silver, Office2007Black, Office2010Blue, Office2010Silver, Office2010Black, SparkleBlue, SparkleOrange, SparklePurple }
+    public enum PaletteRelativeAlign { Inherit, Near, Center, Far }
+    public enum PaletteRelativeEdgeAlign { Inherit, Near, Far }
+    public enum PaletteImageStyle { Inherit, Stretch, TopLeft, CenterMiddle }
+    public enum PaletteRectangleAlign { Inherit, Local, Control, Form }
+    [Flags] public enum PaletteDrawBorders { Inherit = 16, None = 0, Top = 1, Bottom = 2, Left = 4, Right = 8, All = 15 }
+    public enum ButtonEnabled { Container, True, False }
+    public enum PaletteButtonSpecStyle { Generic, Close, Max, ArrowMin, FormClose, FormMax, FormMin, FormRestore }
+    public enum ButtonStyle { Standalone, Form, Custom1, Custom2 }
+
+    /// <summary>Keeps the chosen palette mode for the whole program.</summary>
+    public class KryptonManager : Component
+    {
+        static PaletteModeManager globalPaletteMode = PaletteModeManager.Office2007Blue;
+        public PaletteModeManager GlobalPaletteMode { get { return globalPaletteMode; } set { globalPaletteMode = value; } }
+    }
+
+    public class PaletteBack
+    {
+        public PaletteImageStyle ImageStyle { get; set; }
+        public PaletteRectangleAlign ImageAlign { get; set; }
+    }
+
+    public class PaletteBorder
+    {
+        public PaletteDrawBorders DrawBorders { get; set; }
+        public int Rounding { get; set; }
+    }
+
+    public class PaletteContentText
+    {
+        public PaletteRelativeAlign TextH { get; set; }
+    }
+
+    public class PaletteContent
+    {
+        public PaletteContentText ShortText { get; } = new PaletteContentText();
+    }
+
+    public class PaletteHeader
+    {
+        public PaletteContent Content { get; } = new PaletteContent();
+    }
+
+    /// <summary>The StateCommon of every control: a holder of the designer's settings.</summary>
+    public class PaletteState
+    {
+        public PaletteBack Back { get; } = new PaletteBack();
+        public PaletteBorder Border { get; } = new PaletteBorder();
+        public PaletteContent Content { get; } = new PaletteContent();
+        public PaletteHeader Header { get; } = new PaletteHeader();
+    }
+
+    /// <summary>The Values of a label or button; its Text is the control's text.</summary>
+    public class ContentValues
+    {
+        readonly Control owner;
+        public ContentValues(Control owner) { this.owner = owner; }
+        public string Text { get { return owner.Text; } set { owner.Text = value; } }
+    }
+
+    public class KryptonCommand : Component
+    {
+        public Image ImageSmall { get; set; }
+        public event EventHandler Execute;
+        public void PerformExecute() { Execute?.Invoke(this, EventArgs.Empty); }
+    }
+
+    public class ButtonSpec : Component
+    {
+        bool visible = true;
+        internal Button button;
+        public PaletteRelativeEdgeAlign Edge { get; set; }
+        public ButtonEnabled Enabled { get; set; }
+        public KryptonCommand KryptonCommand { get; set; }
+        public PaletteButtonSpecStyle Type { get; set; }
+        public string UniqueName { get; set; }
+        public string Text { get; set; }
+        public event EventHandler Click;
+        public bool Visible
+        {
+            get { return visible; }
+            set { visible = value; if (button != null) button.Visible = value; }
+        }
+
+        /// <summary>A click raises Click and the command's Execute; with neither, a form button does its window's default.</summary>
+        public void PerformClick(Form form)
+        {
+            Click?.Invoke(this, EventArgs.Empty);
+            KryptonCommand?.PerformExecute();
+            if (Click != null || KryptonCommand != null) return;
+            if (Type == PaletteButtonSpecStyle.FormClose) form.Close();
+            else if (Type == PaletteButtonSpecStyle.FormMin) form.WindowState = FormWindowState.Minimized;
+            else if (Type == PaletteButtonSpecStyle.FormMax) form.WindowState = FormWindowState.Maximized;
+            else if (Type == PaletteButtonSpecStyle.FormRestore) form.WindowState = FormWindowState.Normal;
+        }
+
+        internal string Caption
+        {
+            get
+            {
+                switch (Type)
+                {
+                    case PaletteButtonSpecStyle.FormClose: case PaletteButtonSpecStyle.Close: return "X";
+                    case PaletteButtonSpecStyle.FormMax: case PaletteButtonSpecStyle.Max: return "[ ]";
+                    case PaletteButtonSpecStyle.FormMin: case PaletteButtonSpecStyle.ArrowMin: return "_";
+                    case PaletteButtonSpecStyle.FormRestore: return "[=]";
+                }
+                return Text;
+            }
+        }
+    }
+
+    public class ButtonSpecAny : ButtonSpec { }
+
+    public class ButtonSpecHeaderGroup : ButtonSpec { }
+
+    public class KryptonForm : Form
+    {
+        public List<ButtonSpecAny> ButtonSpecs { get; } = new List<ButtonSpecAny>();
+        public PaletteState StateCommon { get; } = new PaletteState();
+
+        /// <summary>Shows the button specs in a bar across the top of the window, which grows by its height.</summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            if (ButtonSpecs.Count > 0)
+            {
+                FlowLayoutPanel bar = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 26, FlowDirection = FlowDirection.LeftToRight };
+                foreach (ButtonSpecAny spec in ButtonSpecs)
+                {
+                    ButtonSpecAny current = spec;
+                    spec.button = new Button { Text = spec.Caption, Width = 30, Height = 22, Visible = spec.Visible, Enabled = spec.Enabled != ButtonEnabled.False };
+                    spec.button.Click += (s, a) => current.PerformClick(this);
+                    bar.Controls.Add(spec.button);
+                }
+                ClientSize = new Size(ClientSize.Width, ClientSize.Height + bar.Height);
+                Controls.Add(bar);
+                bar.SendToBack();
+            }
+            base.OnLoad(e);
+        }
+    }
+
+    public class KryptonPanel : Panel, ISupportInitialize
+    {
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    public class KryptonHeaderGroup : KryptonPanel { }
+
+    /// <summary>Sizes itself to its text, as Krypton's labels do; a label without text keeps its size.</summary>
+    public class KryptonLabel : Label
+    {
+        public KryptonLabel() { Values = new ContentValues(this); AutoSize = true; }
+        public ContentValues Values { get; }
+        public override Size GetPreferredSize(Size proposedSize)
+        {
+            return Text.Length == 0 ? Size : base.GetPreferredSize(proposedSize);
+        }
+    }
+
+    public class KryptonButton : Button
+    {
+        public KryptonButton() { Values = new ContentValues(this); }
+        public ContentValues Values { get; }
+        public ButtonStyle ButtonStyle { get; set; }
+        public PaletteState StateCommon { get; } = new PaletteState();
+    }
+
+    public class KryptonTextBox : TextBox
+    {
+        public PaletteState StateCommon { get; } = new PaletteState();
+    }
+
+    public class KryptonComboBox : ComboBox, ISupportInitialize
+    {
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    public class KryptonDataGridView : DataGridView { }
+}
