@@ -14,7 +14,7 @@ ROOT=(mariadb --socket="$SOCK" -uroot)
 if ! mariadb-admin --socket="$SOCK" -uroot ping >/dev/null 2>&1; then
   if [ ! -d "$DATA/mysql" ]; then
     mkdir -p "$DATA"
-    mariadb-install-db --datadir="$DATA" --user="$(whoami)" --lower-case-table-names=1 >/dev/null
+    mariadb-install-db --datadir="$DATA" --user="$(whoami)" --lower-case-table-names=1 >/dev/null 2>&1
   fi
   mariadbd --datadir="$DATA" --socket="$SOCK" --port=$PORT --bind-address=127.0.0.1 \
     --lower-case-table-names=1 --user="$(whoami)" --pid-file="$PWD/.db/mysqld.pid" \

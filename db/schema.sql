@@ -15,14 +15,66 @@ CREATE TABLE currency (
 
 CREATE TABLE setting (
   SELL_WITHOUT_BALANCE TINYINT(1) NOT NULL DEFAULT 0,
-  DET_ENDATE_DEFAULT INT NOT NULL DEFAULT 0
+  DET_ENDATE_DEFAULT INT NOT NULL DEFAULT 0,
+  dgv_print_option VARCHAR(200) NOT NULL
+);
+
+-- The chosen columns (comma-separated names, "sn" for the serial number) and header of each grid report.
+CREATE TABLE setting_forms (
+  form_name VARCHAR(50) NOT NULL PRIMARY KEY,
+  fields VARCHAR(1000) NOT NULL,
+  header VARCHAR(500) NOT NULL
+);
+
+CREATE TABLE company (
+  com_id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  com_name VARCHAR(100) NOT NULL
+);
+
+-- med_unit2_num: parts in one box.
+CREATE TABLE medicin (
+  med_id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  com_id INT NOT NULL,
+  med_name VARCHAR(100) NOT NULL,
+  med_unit2_num INT NOT NULL DEFAULT 1,
+  med_buy_price DECIMAL(18,2) NOT NULL DEFAULT 0,
+  med_sell_price DECIMAL(18,2) NOT NULL DEFAULT 0
+);
+
+-- bil_kind: 0 purchase, 1 opening stock, 2 sale, 3 sales return. cur_id: 0 or 1, as in currency.
+CREATE TABLE bill (
+  bil_id_pk INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  bil_kind INT NOT NULL,
+  bil_date DATE NOT NULL,
+  cur_id INT NOT NULL DEFAULT 0,
+  fid INT NOT NULL DEFAULT 0
+);
+
+-- det_kind: 0 box, 1 part. Quantities and gifts (det_show) are signed: into stock positive, out
+-- of stock (sales) negative. det_price is the price of one unit of det_kind; det_cost the cost of
+-- one part.
+CREATE TABLE bill_details (
+  det_id_pk INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  bil_id_pk INT NOT NULL,
+  med_id INT NOT NULL,
+  det_kind INT NOT NULL DEFAULT 0,
+  det_quntity INT NOT NULL,
+  det_show INT NOT NULL DEFAULT 0,
+  det_price DECIMAL(18,2) NOT NULL DEFAULT 0,
+  det_cost DECIMAL(18,4) NOT NULL DEFAULT 0,
+  det_enddate DATE NULL
 );
 
 INSERT INTO users (usr_id, usr_name, usr_password, menu_settings) VALUES
   (1, 'مدير', 'admin', ',True,True,False,True,False,True,True,False');
 
 INSERT INTO currency (cur_id, cur_name, cur_part) VALUES
-  (1, 'ليرة سورية', 0),
-  (2, 'دولار', 1);
+  (0, 'ليرة سورية', 0),
+  (1, 'دولار', 1);
 
-INSERT INTO setting (SELL_WITHOUT_BALANCE, DET_ENDATE_DEFAULT) VALUES (0, 24);
+-- Print options: page width#left margin#top margin#font#size#style#row height#header colour#tail colour.
+INSERT INTO setting (SELL_WITHOUT_BALANCE, DET_ENDATE_DEFAULT, dgv_print_option) VALUES
+  (0, 24, '210#10#10#Tahoma#10#1#20#-2894893#-657931');
+
+INSERT INTO setting_forms (form_name, fields, header) VALUES
+  ('material_movement', 'sn,com_name,med_name,SELL_quntity,SELL_price,SELL_show,UNDO_QUNTITY,UNDO_PRICE,winer,MED_COST_START,MED_COST_END,buy_show,buy_price,buy_quntity', 'تفاصيل حركة المواد');

@@ -27,6 +27,10 @@ namespace ComponentFactory.Krypton.Toolkit
         public PaletteModeManager GlobalPaletteMode { get { return globalPaletteMode; } set { globalPaletteMode = value; } }
     }
 
+    public enum PaletteBackStyle { PanelClient, GridBackgroundSheet, ControlLowProfile }
+    public enum PaletteColorStyle { Inherit, Solid, Dashed, Switch25 }
+    public enum InheritBool { Inherit, True, False }
+
     public class PaletteBack
     {
         public PaletteImageStyle ImageStyle { get; set; }
@@ -37,20 +41,35 @@ namespace ComponentFactory.Krypton.Toolkit
     {
         public PaletteDrawBorders DrawBorders { get; set; }
         public int Rounding { get; set; }
+        public Color Color1 { get; set; }
+        public Color Color2 { get; set; }
+        public float ColorAngle { get; set; }
+        public PaletteColorStyle ColorStyle { get; set; }
     }
 
     public class PaletteContentText
     {
         public PaletteRelativeAlign TextH { get; set; }
+        public Font Font { get; set; }
     }
 
     public class PaletteContent
     {
         public PaletteContentText ShortText { get; } = new PaletteContentText();
+        public PaletteRelativeAlign TextH { get; set; }
+        public PaletteRelativeAlign TextV { get; set; }
+        public InheritBool MultiLine { get; set; }
     }
 
     public class PaletteHeader
     {
+        public PaletteContent Content { get; } = new PaletteContent();
+    }
+
+    /// <summary>The back, border and content of one part, such as a grid's cells.</summary>
+    public class PaletteTriple
+    {
+        public PaletteBorder Border { get; } = new PaletteBorder();
         public PaletteContent Content { get; } = new PaletteContent();
     }
 
@@ -61,6 +80,10 @@ namespace ComponentFactory.Krypton.Toolkit
         public PaletteBorder Border { get; } = new PaletteBorder();
         public PaletteContent Content { get; } = new PaletteContent();
         public PaletteHeader Header { get; } = new PaletteHeader();
+        public PaletteContentText ShortText { get { return Content.ShortText; } }
+        public PaletteBackStyle BackStyle { get; set; }
+        public PaletteTriple DataCell { get; } = new PaletteTriple();
+        public PaletteTriple HeaderColumn { get; } = new PaletteTriple();
     }
 
     /// <summary>The Values of a label or button; its Text is the control's text.</summary>
@@ -166,6 +189,7 @@ namespace ComponentFactory.Krypton.Toolkit
     {
         public KryptonLabel() { Values = new ContentValues(this); AutoSize = true; }
         public ContentValues Values { get; }
+        public PaletteState StateCommon { get; } = new PaletteState();
         public override Size GetPreferredSize(Size proposedSize)
         {
             return Text.Length == 0 ? Size : base.GetPreferredSize(proposedSize);
@@ -180,6 +204,25 @@ namespace ComponentFactory.Krypton.Toolkit
         public PaletteState StateCommon { get; } = new PaletteState();
     }
 
+    /// <summary>A button that picks a colour with the colour dialog and shows it as its back colour.</summary>
+    public class KryptonColorButton : KryptonButton
+    {
+        Color selectedColor = Color.Red;
+        public Color SelectedColor
+        {
+            get { return selectedColor; }
+            set { selectedColor = value; BackColor = value; }
+        }
+
+        protected override void OnClick(EventArgs e)
+        {
+            using (ColorDialog dialog = new ColorDialog { Color = SelectedColor })
+                if (dialog.ShowDialog() == DialogResult.OK)
+                    SelectedColor = dialog.Color;
+            base.OnClick(e);
+        }
+    }
+
     public class KryptonTextBox : TextBox
     {
         public PaletteState StateCommon { get; } = new PaletteState();
@@ -191,5 +234,39 @@ namespace ComponentFactory.Krypton.Toolkit
         public void EndInit() { }
     }
 
-    public class KryptonDataGridView : DataGridView { }
+    /// <summary>
+    /// Keeps the columns and rows it made for its data source when its handle is made or its
+    /// binding context changes, as the grid does on .NET: Mono's grid binds again then (unless it
+    /// is already binding), which drops the header texts, widths and styles set after binding.
+    /// </summary>
+    public class KryptonDataGridView : DataGridView
+    {
+        static readonly System.Reflection.FieldInfo is_binding = typeof(DataGridView).GetField("is_binding",
+            System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+
+        public PaletteState StateCommon { get; } = new PaletteState();
+
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            KeepBinding(() => base.OnHandleCreated(e));
+        }
+
+        protected override void OnBindingContextChanged(EventArgs e)
+        {
+            KeepBinding(() => base.OnBindingContextChanged(e));
+        }
+
+        void KeepBinding(Action action)
+        {
+            bool keep = is_binding != null && DataSource != null && Columns.Count > 0;
+            if (keep)
+                is_binding.SetValue(this, true);
+            try { action(); }
+            finally
+            {
+                if (keep)
+                    is_binding.SetValue(this, false);
+            }
+        }
+    }
 }

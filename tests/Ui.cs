@@ -16,7 +16,9 @@ namespace ELDEREN.Tests
 
         public static T Get<T>(object owner, string field)
         {
-            return (T)owner.GetType().GetField(field, All).GetValue(owner);
+            for (Type type = owner.GetType(); ; type = type.BaseType)
+                if (type.GetField(field, All) != null)
+                    return (T)type.GetField(field, All).GetValue(owner);
         }
 
         public static void Call(object owner, string method)
@@ -24,8 +26,11 @@ namespace ELDEREN.Tests
             owner.GetType().GetMethod(method, All).Invoke(owner, new object[] { owner, EventArgs.Empty });
         }
 
-        /// <summary>Runs the action, closing each message box it shows; returns their texts.</summary>
-        public static List<string> Answer(Action action)
+        /// <summary>
+        /// Runs the action, closing each message box it shows and answering each file dialog with
+        /// file_name; returns the message boxes' texts.
+        /// </summary>
+        public static List<string> Answer(Action action, string file_name = null)
         {
             List<string> texts = new List<string>();
             Timer timer = new Timer { Interval = 100 };
@@ -35,6 +40,12 @@ namespace ELDEREN.Tests
                 {
                     texts.Add((string)box.GetType().GetField("msgbox_text", All).GetValue(box));
                     box.Close();
+                }
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "DialogForm" && f.Visible).ToList())
+                {
+                    object dialog = form.GetType().GetField("owner", All).GetValue(form);
+                    Get<ComboBox>(dialog, "fileNameComboBox").Text = file_name;
+                    Get<Button>(dialog, "openSaveButton").PerformClick();
                 }
             };
             timer.Start();

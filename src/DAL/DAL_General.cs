@@ -11,6 +11,7 @@ namespace ELDEREN.DAL
         public static DataTable dt_currency;
         public static bool SELL_WITHOUT_BALANCE;
         public static int DET_ENDATE_DEFAULT;
+        public static string dgv_print_option;
 
         /// <summary>Loads the currencies and the program's settings once, at the first use of the data layer.</summary>
         static DAL_General()
@@ -19,6 +20,7 @@ namespace ELDEREN.DAL
             DataTable setting = select("select * from setting");
             SELL_WITHOUT_BALANCE = System.Convert.ToBoolean(setting.Rows[0]["SELL_WITHOUT_BALANCE"]);
             DET_ENDATE_DEFAULT = System.Convert.ToInt32(setting.Rows[0]["DET_ENDATE_DEFAULT"]);
+            dgv_print_option = setting.Rows[0]["dgv_print_option"].ToString();
         }
 
         public static MySqlConnection connection()

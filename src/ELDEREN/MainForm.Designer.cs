@@ -23,6 +23,8 @@ namespace ELDEREN
             this.men_setting = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.men_exit = new System.Windows.Forms.ToolStripMenuItem();
+            this.men_material = new System.Windows.Forms.ToolStripMenuItem();
+            this.men_material_movment = new System.Windows.Forms.ToolStripMenuItem();
             this.pnl_top = new System.Windows.Forms.Panel();
             this.tableLayoutPanel5 = new System.Windows.Forms.TableLayoutPanel();
             this.lbl_day_name = new System.Windows.Forms.Label();
@@ -45,7 +47,8 @@ namespace ELDEREN
             // 
             this.menuStrip1.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.men_file});
+            this.men_file,
+            this.men_material});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
@@ -96,6 +99,21 @@ namespace ELDEREN
             this.men_exit.Size = new System.Drawing.Size(200, 22);
             this.men_exit.Text = "خروج";
             this.men_exit.Click += new System.EventHandler(this.men_exit_Click);
+            // 
+            // men_material
+            // 
+            this.men_material.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.men_material_movment});
+            this.men_material.Name = "men_material";
+            this.men_material.Size = new System.Drawing.Size(55, 20);
+            this.men_material.Text = "المواد";
+            // 
+            // men_material_movment
+            // 
+            this.men_material_movment.Name = "men_material_movment";
+            this.men_material_movment.Size = new System.Drawing.Size(200, 22);
+            this.men_material_movment.Text = "حركة المواد";
+            this.men_material_movment.Click += new System.EventHandler(this.men_material_movment_Click);
             // 
             // pnl_top
             // 

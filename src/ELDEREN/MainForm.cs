@@ -421,6 +421,16 @@ namespace ELDEREN
         Show();
     }
 
+    /// <summary>
+    /// The movement of every medicine from the start of the year to today.
+    /// </summary>
+    private void men_material_movment_Click(object sender, EventArgs e)
+    {
+        frm_Finanical_surplus_info frm = new frm_Finanical_surplus_info(dal_med.Material_Movement(new DateTime(DateTime.Today.Year, 1, 1), DateTime.Today, 0), 0);
+        frm.MdiParent = this;
+        frm.Show();
+    }
+
     private void men_exit_Click(object sender, EventArgs e)
     {
         Application.Exit();

@@ -46,7 +46,7 @@ namespace ELDEREN
             dgv_materials.Columns["UNDO_QUNTITY"].Width = 70;
             dgv_materials.Columns["SELL_quntity"].Width = 70;
             dgv_materials.Columns["buy_show"].Width = 60;
-            dgv_materials.Columns["sell_show"].Width = 60;
+            dgv_materials.Columns["SELL_show"].Width = 60;
 
 
 
@@ -84,7 +84,7 @@ namespace ELDEREN
                 dgv_sumry.Columns["UNDO_QUNTITY"].Width = 70;
                 dgv_sumry.Columns["SELL_quntity"].Width = 70;
                 dgv_sumry.Columns["buy_show"].Width = 60;
-                dgv_sumry.Columns["sell_show"].Width = 60;
+                dgv_sumry.Columns["SELL_show"].Width = 60;
             }
             catch (Exception)
             {
@@ -148,6 +148,9 @@ namespace ELDEREN
 
         private void btn_print_Click(object sender, EventArgs e)
         {
+            reportview_dgv report = new reportview_dgv(dt, dgv_materials, dgv_sumry.DataSource as DataTable, "material_movement", dgv_materials);
+            report.MdiParent = MdiParent;
+            report.Show();
         }
     }
 }
