@@ -41,7 +41,23 @@ CREATE TABLE medicin (
   med_sell_price DECIMAL(18,2) NOT NULL DEFAULT 0
 );
 
+-- Accounts (customers, suppliers, cash, capital, expenses, ...); ty is the kind of account.
+-- balance and balance_dolar are the account's balance in the first and second currency.
+CREATE TABLE factory (
+  fid INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  name VARCHAR(100) NOT NULL,
+  ty INT NOT NULL DEFAULT 0,
+  phone1 VARCHAR(30) NOT NULL DEFAULT '',
+  mobile VARCHAR(30) NOT NULL DEFAULT '',
+  address VARCHAR(200) NOT NULL DEFAULT '',
+  start_account INT NOT NULL DEFAULT 0,
+  balance INT NOT NULL DEFAULT 0,
+  balance_dolar INT NOT NULL DEFAULT 0,
+  start_account_dolar INT NOT NULL DEFAULT 0
+);
+
 -- bil_kind: 0 purchase, 1 opening stock, 2 sale, 3 sales return. cur_id: 0 or 1, as in currency.
+-- fid: the account (factory) of the bill.
 CREATE TABLE bill (
   bil_id_pk INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
   bil_kind INT NOT NULL,
