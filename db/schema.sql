@@ -4,7 +4,8 @@ CREATE TABLE users (
   usr_id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
   usr_name VARCHAR(50) NOT NULL,
   usr_password VARCHAR(50) COLLATE utf8mb4_bin NOT NULL,
-  menu_settings VARCHAR(200) NOT NULL
+  menu_settings VARCHAR(200) NOT NULL,
+  medicin_settings VARCHAR(500) NOT NULL
 );
 
 CREATE TABLE currency (
@@ -31,13 +32,35 @@ CREATE TABLE company (
   com_name VARCHAR(100) NOT NULL
 );
 
--- med_unit2_num: parts in one box.
+-- A medicine: its names, form, prices, units (med_unit2_num parts in one box), storage place,
+-- expiry alert (med_time), discounts, additions and offers, price currency (cur_id), hidden and
+-- print flags and notes. The stock is not stored: the bills give it.
 CREATE TABLE medicin (
   med_id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
   com_id INT NOT NULL,
   med_name VARCHAR(100) NOT NULL,
-  med_unit2_num INT NOT NULL DEFAULT 1,
+  med_english VARCHAR(100) NOT NULL DEFAULT '',
+  med_rate VARCHAR(50) NOT NULL DEFAULT '',
+  med_composition VARCHAR(200) NOT NULL DEFAULT '',
+  med_indication VARCHAR(200) NOT NULL DEFAULT '',
   med_buy_price DECIMAL(18,2) NOT NULL DEFAULT 0,
+  med_buy_price2 DECIMAL(18,2) NOT NULL DEFAULT 0,
+  med_unit1 VARCHAR(30) NOT NULL DEFAULT '',
+  med_unit2 VARCHAR(30) NOT NULL DEFAULT '',
+  med_unit2_num INT NOT NULL DEFAULT 1,
+  med_unit2_price DECIMAL(18,2) NOT NULL DEFAULT 0,
+  med_place VARCHAR(50) NOT NULL DEFAULT '',
+  med_time INT NOT NULL DEFAULT 0,
+  med_discount1 DECIMAL(18,2) NOT NULL DEFAULT 0,
+  med_addition1 DECIMAL(18,2) NOT NULL DEFAULT 0,
+  med_offer1 VARCHAR(50) NOT NULL DEFAULT '',
+  med_discount2 DECIMAL(18,2) NOT NULL DEFAULT 0,
+  med_addition2 DECIMAL(18,2) NOT NULL DEFAULT 0,
+  med_offer2 VARCHAR(50) NOT NULL DEFAULT '',
+  cur_id INT NOT NULL DEFAULT 0,
+  med_hidden TINYINT(1) NOT NULL DEFAULT 0,
+  med_notes VARCHAR(500) NOT NULL DEFAULT '',
+  med_print TINYINT(1) NOT NULL DEFAULT 1,
   med_sell_price DECIMAL(18,2) NOT NULL DEFAULT 0
 );
 
@@ -81,8 +104,10 @@ CREATE TABLE bill_details (
   det_enddate DATE NULL
 );
 
-INSERT INTO users (usr_id, usr_name, usr_password, menu_settings) VALUES
-  (1, 'مدير', 'admin', ',True,True,False,True,False,True,True,False');
+-- medicin_settings: the ticks of the catalogue's 27 fields, after a '/' and a skipped first item.
+INSERT INTO users (usr_id, usr_name, usr_password, menu_settings, medicin_settings) VALUES
+  (1, 'مدير', 'admin', ',True,True,False,True,False,True,True,False',
+   '/,True,True,True,True,False,False,True,False,True,True,True,True,False,False,True,True,False,False,False,False,False,False,True,False,False,False,True');
 
 INSERT INTO currency (cur_id, cur_name, cur_part) VALUES
   (0, 'ليرة سورية', 0),
@@ -94,3 +119,20 @@ INSERT INTO setting (SELL_WITHOUT_BALANCE, DET_ENDATE_DEFAULT, dgv_print_option)
 
 INSERT INTO setting_forms (form_name, fields, header) VALUES
   ('material_movement', 'sn,com_name,med_name,SELL_quntity,SELL_price,SELL_show,UNDO_QUNTITY,UNDO_PRICE,winer,MED_COST_START,MED_COST_END,buy_show,buy_price,buy_quntity', 'تفاصيل حركة المواد');
+
+-- The dates (parm1, parm2) that the bill cost query reads; the program sets them before it runs.
+CREATE TABLE query_date (
+  parm1 DATE NOT NULL,
+  parm2 DATE NOT NULL
+);
+
+INSERT INTO query_date (parm1, parm2) VALUES (CURDATE(), CURDATE());
+
+-- Each medicine's stock in parts up to the date in query_date.parm1.
+CREATE VIEW vw_material_balance_date AS
+  SELECT d.med_id AS MED_ID, SUM((d.det_quntity + d.det_show) * IF(d.det_kind = 0, m.med_unit2_num, 1)) AS BALANCE
+  FROM bill b
+    INNER JOIN bill_details d ON d.bil_id_pk = b.bil_id_pk
+    INNER JOIN medicin m ON m.med_id = d.med_id
+  WHERE b.bil_date <= (SELECT parm1 FROM query_date)
+  GROUP BY d.med_id;

@@ -28,9 +28,15 @@ namespace ELDEREN.DAL
             return new MySqlConnection(Properties.Settings.Default.ConnectionString);
         }
 
-        /// <summary>Makes a command whose @names take the values in the order they first appear in the text.</summary>
+        /// <summary>
+        /// Makes a command whose @names take the values in the order they first appear in the text.
+        /// The Access forms in the given SQL become MariaDB's: Int( FLOOR(, IIf( IF( and [name] name.
+        /// </summary>
         static MySqlCommand command(MySqlConnection con, string sql, object[] values)
         {
+            sql = Regex.Replace(sql, @"\bInt\(", "FLOOR(", RegexOptions.IgnoreCase);
+            sql = Regex.Replace(sql, @"\bIIf\(", "IF(", RegexOptions.IgnoreCase);
+            sql = Regex.Replace(sql, @"\[(\w+)\]", "$1");
             MySqlCommand cmd = new MySqlCommand(sql, con);
             foreach (Match name in Regex.Matches(sql, @"@\w+"))
                 if (!cmd.Parameters.Contains(name.Value) && cmd.Parameters.Count < values.Length)

@@ -30,7 +30,8 @@ namespace ELDEREN.DAL
                 usr_id = usr_id,
                 usr_name = dt.Rows[0]["usr_name"].ToString(),
                 usr_password = dt.Rows[0]["usr_password"].ToString(),
-                menu_settings = dt.Rows[0]["menu_settings"].ToString()
+                menu_settings = dt.Rows[0]["menu_settings"].ToString(),
+                medicin_settings = dt.Rows[0]["medicin_settings"].ToString()
             };
         }
 
