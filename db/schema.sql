@@ -118,7 +118,8 @@ INSERT INTO setting (SELL_WITHOUT_BALANCE, DET_ENDATE_DEFAULT, dgv_print_option)
   (0, 24, '210#10#10#Tahoma#10#1#20#-2894893#-657931');
 
 INSERT INTO setting_forms (form_name, fields, header) VALUES
-  ('material_movement', 'sn,com_name,med_name,SELL_quntity,SELL_price,SELL_show,UNDO_QUNTITY,UNDO_PRICE,winer,MED_COST_START,MED_COST_END,buy_show,buy_price,buy_quntity', 'تفاصيل حركة المواد');
+  ('material_movement', 'sn,com_name,med_name,SELL_quntity,SELL_price,SELL_show,UNDO_QUNTITY,UNDO_PRICE,winer,MED_COST_START,MED_COST_END,buy_show,buy_price,buy_quntity', 'تفاصيل حركة المواد'),
+  ('medicin', 'sn,com_name,med_name,med_english,med_buy_price,med_sell_price,med_balance,med_balance_part,med_hidden', 'دليل المواد');
 
 -- The dates (parm1, parm2) that the bill cost query reads; the program sets them before it runs.
 CREATE TABLE query_date (

@@ -30,6 +30,7 @@ namespace ComponentFactory.Krypton.Toolkit
     public enum PaletteBackStyle { PanelClient, GridBackgroundSheet, ControlLowProfile }
     public enum PaletteColorStyle { Inherit, Solid, Dashed, Switch25 }
     public enum InheritBool { Inherit, True, False }
+    public enum InputControlStyle { Standalone, Ribbon }
 
     public class PaletteBack
     {
@@ -59,6 +60,7 @@ namespace ComponentFactory.Krypton.Toolkit
         public PaletteRelativeAlign TextH { get; set; }
         public PaletteRelativeAlign TextV { get; set; }
         public InheritBool MultiLine { get; set; }
+        public PaletteRelativeAlign MultiLineH { get; set; }
     }
 
     public class PaletteHeader
@@ -155,9 +157,16 @@ namespace ComponentFactory.Krypton.Toolkit
         public List<ButtonSpecAny> ButtonSpecs { get; } = new List<ButtonSpecAny>();
         public PaletteState StateCommon { get; } = new PaletteState();
 
-        /// <summary>Shows the button specs in a bar across the top of the window, which grows by its height.</summary>
+        /// <summary>
+        /// Shows the button specs in a bar across the top of the window, which grows by its height
+        /// (the controls placed by position move down by as much).
+        /// Under Mono, which lays tool strips out left to right whatever their RightToLeft, the
+        /// right-to-left tool strips are mirrored as Windows does.
+        /// </summary>
         protected override void OnLoad(EventArgs e)
         {
+            if (Type.GetType("Mono.Runtime") != null)
+                Mirror(this);
             if (ButtonSpecs.Count > 0)
             {
                 FlowLayoutPanel bar = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 26, FlowDirection = FlowDirection.LeftToRight };
@@ -169,10 +178,26 @@ namespace ComponentFactory.Krypton.Toolkit
                     bar.Controls.Add(spec.button);
                 }
                 ClientSize = new Size(ClientSize.Width, ClientSize.Height + bar.Height);
+                foreach (Control control in Controls)
+                    if (control.Dock == DockStyle.None && (control.Anchor & AnchorStyles.Bottom) == 0)
+                        control.Top += bar.Height;
+                    else if (control.Dock == DockStyle.None && (control.Anchor & AnchorStyles.Top) != 0)
+                        control.SetBounds(control.Left, control.Top + bar.Height, control.Width, control.Height - bar.Height);
                 Controls.Add(bar);
                 bar.SendToBack();
             }
             base.OnLoad(e);
+        }
+
+        static void Mirror(Control parent)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                if (control is ToolStrip strip && strip.RightToLeft == RightToLeft.Yes)
+                    foreach (ToolStripItem item in strip.Items)
+                        item.Alignment = item.Alignment == ToolStripItemAlignment.Left ? ToolStripItemAlignment.Right : ToolStripItemAlignment.Left;
+                Mirror(control);
+            }
         }
     }
 
@@ -226,10 +251,14 @@ namespace ComponentFactory.Krypton.Toolkit
     public class KryptonTextBox : TextBox
     {
         public PaletteState StateCommon { get; } = new PaletteState();
+        public bool AlwaysActive { get; set; }
+        public InputControlStyle InputControlStyle { get; set; }
     }
 
     public class KryptonComboBox : ComboBox, ISupportInitialize
     {
+        public bool AlwaysActive { get; set; }
+        public InputControlStyle InputControlStyle { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -245,6 +274,7 @@ namespace ComponentFactory.Krypton.Toolkit
             System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
 
         public PaletteState StateCommon { get; } = new PaletteState();
+        public PaletteState StateNormal { get; } = new PaletteState();
 
         protected override void OnHandleCreated(EventArgs e)
         {

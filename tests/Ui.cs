@@ -21,25 +21,53 @@ namespace ELDEREN.Tests
                     return (T)type.GetField(field, All).GetValue(owner);
         }
 
-        public static void Call(object owner, string method)
+        public static void Call(object owner, string method, EventArgs args = null)
         {
-            owner.GetType().GetMethod(method, All).Invoke(owner, new object[] { owner, EventArgs.Empty });
+            for (Type type = owner.GetType(); ; type = type.BaseType)
+                if (type.GetMethod(method, All) != null)
+                {
+                    MethodInfo info = type.GetMethod(method, All);
+                    info.Invoke(owner, info.GetParameters().Length == 1 ? new object[] { args } : new object[] { owner, args ?? EventArgs.Empty });
+                    return;
+                }
+        }
+
+        /// <summary>Lets the message loop run until the condition holds (ten seconds at most).</summary>
+        public static void Wait(Func<bool> condition)
+        {
+            DateTime end = DateTime.Now.AddSeconds(10);
+            while (!condition() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            Assert.True(condition());
         }
 
         /// <summary>
-        /// Runs the action, closing each message box it shows and answering each file dialog with
-        /// file_name; returns the message boxes' texts.
+        /// Runs the action, answering each message box it shows (with answer, else closing it),
+        /// each file dialog with file_name, and handing each other dialog to the dialog action;
+        /// returns the message boxes' texts.
         /// </summary>
-        public static List<string> Answer(Action action, string file_name = null)
+        public static List<string> Answer(Action action, string file_name = null, DialogResult answer = DialogResult.None, Action<Form> dialog = null)
         {
             List<string> texts = new List<string>();
+            List<Form> handled = new List<Form>();
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
                 foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
                 {
                     texts.Add((string)box.GetType().GetField("msgbox_text", All).GetValue(box));
-                    box.Close();
+                    if (answer != DialogResult.None)
+                        box.DialogResult = answer;
+                    else
+                        box.Close();
+                }
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && f.GetType().Assembly != typeof(Form).Assembly && !handled.Contains(f)).ToList())
+                {
+                    handled.Add(form);
+                    dialog(form);
                 }
                 foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "DialogForm" && f.Visible).ToList())
                 {

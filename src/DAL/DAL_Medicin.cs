@@ -1,10 +1,65 @@
 using System;
 using System.Data;
+using System.Linq;
 
 namespace ELDEREN.DAL
 {
     public class DAL_Medicin
     {
+        /// <summary>
+        /// The catalogue's columns in the order of the fields that the user ticks
+        /// (frm_Medicin_Customize.field_names).
+        /// </summary>
+        public static readonly string[] fields = new string[]
+        {
+            "com_name", "med_name", "med_english", "med_rate", "med_composition", "med_indication", "med_buy_price", "med_buy_price2",
+            "med_unit1", "med_unit2", "med_unit2_num", "med_unit2_price", "med_place", "med_time", "med_balance", "med_balance_part",
+            "med_discount1", "med_addition1", "med_offer1", "med_discount2", "med_addition2", "med_offer2", "cur_name", "med_hidden",
+            "med_notes", "med_print", "med_sell_price"
+        };
+
+        /// <summary>
+        /// Every medicine with med_id, com_id and the catalogue's columns; the stock, from the
+        /// bills, in whole boxes (med_balance) and the parts left over (med_balance_part).
+        /// </summary>
+        public DataTable Medicin_All()
+        {
+            return DAL_General.select(@"select m.med_id, m.com_id, c.com_name, m.med_name, m.med_english, m.med_rate, m.med_composition, m.med_indication,
+    m.med_buy_price, m.med_buy_price2, m.med_unit1, m.med_unit2, m.med_unit2_num, m.med_unit2_price, m.med_place, m.med_time,
+    floor(ifnull(b.parts, 0) / m.med_unit2_num) as med_balance, ifnull(b.parts, 0) mod m.med_unit2_num as med_balance_part,
+    m.med_discount1, m.med_addition1, m.med_offer1, m.med_discount2, m.med_addition2, m.med_offer2, cu.cur_name, m.med_hidden,
+    m.med_notes, m.med_print, m.med_sell_price
+from medicin m
+    left join company c on c.com_id = m.com_id
+    left join currency cu on cu.cur_id = m.cur_id
+    left join (select d.med_id, sum((d.det_quntity + d.det_show) * if(d.det_kind = 0, dm.med_unit2_num, 1)) as parts
+        from bill_details d inner join medicin dm on dm.med_id = d.med_id group by d.med_id) b on b.med_id = m.med_id
+order by c.com_name, m.med_name");
+        }
+
+        public DataTable Medicin_Get(int med_id)
+        {
+            return DAL_General.select("select * from medicin where med_id=@med_id", med_id);
+        }
+
+        /// <summary>
+        /// Stores the row's columns as the medicine med_id, or as a new medicine when med_id is 0.
+        /// </summary>
+        public void Medicin_Save(int med_id, DataRow row)
+        {
+            string[] columns = row.Table.Columns.Cast<DataColumn>().Select(c => c.ColumnName).Where(c => c != "med_id").ToArray();
+            object[] values = columns.Select(c => row[c]).Concat(new object[] { med_id }).ToArray();
+            if (med_id == 0)
+                DAL_General.one_op("insert into medicin (" + string.Join(", ", columns) + ") values (" + string.Join(", ", columns.Select(c => "@" + c)) + ")", values);
+            else
+                DAL_General.one_op("update medicin set " + string.Join(", ", columns.Select(c => c + "=@" + c)) + " where med_id=@med_id", values);
+        }
+
+        public void Medicin_Delete(int med_id)
+        {
+            DAL_General.one_op("delete from medicin where med_id=@med_id", med_id);
+        }
+
         /// <summary>
         /// The movement of each medicine (or of med_id alone when it is not 0) between the two
         /// dates, in parts: sales, their gifts and returns, purchases (kinds 0 and 1) with their

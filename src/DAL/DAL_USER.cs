@@ -35,6 +35,11 @@ namespace ELDEREN.DAL
             };
         }
 
+        public int save_medicin_settings(User usr)
+        {
+            return DAL_General.one_op("update users set medicin_settings=@medicin_settings where usr_id=@usr_id", usr.medicin_settings, usr.usr_id);
+        }
+
         public int change_password(User usr)
         {
             return DAL_General.one_op("update users set usr_password=@usr_password where usr_id=@usr_id", usr.usr_password, usr.usr_id);

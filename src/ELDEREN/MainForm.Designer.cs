@@ -25,6 +25,7 @@ namespace ELDEREN
             this.men_exit = new System.Windows.Forms.ToolStripMenuItem();
             this.men_material = new System.Windows.Forms.ToolStripMenuItem();
             this.men_material_movment = new System.Windows.Forms.ToolStripMenuItem();
+            this.men_material_tree = new System.Windows.Forms.ToolStripMenuItem();
             this.pnl_top = new System.Windows.Forms.Panel();
             this.tableLayoutPanel5 = new System.Windows.Forms.TableLayoutPanel();
             this.lbl_day_name = new System.Windows.Forms.Label();
@@ -103,10 +104,18 @@ namespace ELDEREN
             // men_material
             // 
             this.men_material.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.men_material_tree,
             this.men_material_movment});
             this.men_material.Name = "men_material";
             this.men_material.Size = new System.Drawing.Size(55, 20);
             this.men_material.Text = "المواد";
+            // 
+            // men_material_tree
+            // 
+            this.men_material_tree.Name = "men_material_tree";
+            this.men_material_tree.Size = new System.Drawing.Size(200, 22);
+            this.men_material_tree.Text = "دليل المواد";
+            this.men_material_tree.Click += new System.EventHandler(this.men_material_tree_Click);
             // 
             // men_material_movment
             // 

@@ -421,6 +421,13 @@ namespace ELDEREN
         Show();
     }
 
+    private void men_material_tree_Click(object sender, EventArgs e)
+    {
+        frm_Medicins frm = new frm_Medicins();
+        frm.MdiParent = this;
+        frm.Show();
+    }
+
     /// <summary>
     /// The movement of every medicine from the start of the year to today.
     /// </summary>

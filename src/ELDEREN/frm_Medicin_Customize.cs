@@ -14,7 +14,7 @@ namespace ELDEREN
         private KryptonCommand cmd_close;
         private ButtonSpecAny c_close;
 
-        private static readonly string[] field_names = new string[]
+        internal static readonly string[] field_names = new string[]
         {
             "المجموعة",
             "الاسم",
@@ -133,5 +133,24 @@ namespace ELDEREN
             base.ResumeLayout(false);
         }
         private IContainer components;
+
+        /// <summary>
+        /// The ticks go back into medicin_settings in the form the constructor reads, after the
+        /// part before the '/', and are kept for the user.
+        /// </summary>
+        private void frm_medicin_fileds_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            string flags = "";
+            for (int row = 0; row < field_names.Length; row++)
+                flags += "," + (this.dgv_All_field[0, row].Value is bool && (bool)this.dgv_All_field[0, row].Value);
+            Model.User usr = DAL.DAL_General.Entered_user;
+            usr.medicin_settings = usr.medicin_settings.Split('/')[0] + "/" + flags;
+            new DAL.DAL_User().save_medicin_settings(usr);
+        }
+
+        private void cmd_close_Execute(object sender, EventArgs e)
+        {
+            base.Close();
+        }
     }
 }

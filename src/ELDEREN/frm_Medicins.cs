@@ -6,6 +6,7 @@ namespace ELDEREN
     using System.Data;
     using System;
     using System.Drawing;
+    using System.Linq;
     using System.Windows.Forms;
 
     public partial class frm_Medicins : KryptonForm
@@ -683,5 +684,360 @@ private void InitializeComponent()
             this.ResumeLayout(false);
 }
         private IContainer components = null;
+
+        /// <summary>
+        /// The categories (companies) of the medicines, each node's Tag holding its com_id.
+        /// </summary>
+        private void Fill_Tree()
+        {
+            this.trv_catagory.Nodes.Clear();
+            foreach (DataRow row in this.dal_com.company_all().Rows)
+                this.trv_catagory.Nodes.Add(new TreeNode(row["com_name"].ToString()) { Tag = row["com_id"] });
+        }
+
+        private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
+        {
+            e.Result = this.dal_med.Medicin_All();
+        }
+
+        /// <summary>
+        /// Shows the loaded list with the user's ticked fields in the kept column order.
+        /// </summary>
+        private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            this.timer1.Stop();
+            this.progressBar1.Visible = false;
+            this.is_load_finish = false;
+            this.dt_med = (System.Data.DataTable)e.Result;
+            this.dgv_medicin.DataSource = this.dt_med;
+            this.dgv_medicin.Columns["med_id"].Visible = false;
+            this.dgv_medicin.Columns["com_id"].Visible = false;
+            this.Show_Fields();
+            string[] order = DAL_General.Entered_user.medicin_settings.Split('/')[0].Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+            for (int i = 0; i < order.Length; i++)
+                if (this.dgv_medicin.Columns.Contains(order[i]))
+                    this.dgv_medicin.Columns[order[i]].DisplayIndex = i;
+            this.is_load_finish = true;
+            this.Filter();
+        }
+
+        /// <summary>
+        /// Each field's column is shown when its tick in medicin_settings is True.
+        /// </summary>
+        private void Show_Fields()
+        {
+            string[] flags = DAL_General.Entered_user.medicin_settings.Split('/')[1].Split(',');
+            for (int i = 0; i < DAL_Medicin.fields.Length; i++)
+            {
+                DataGridViewColumn column = this.dgv_medicin.Columns[DAL_Medicin.fields[i]];
+                column.HeaderText = frm_Medicin_Customize.field_names[i];
+                column.Visible = i + 1 < flags.Length && bool.Parse(flags[i + 1]);
+            }
+        }
+
+        /// <summary>
+        /// Narrows the list by the name search, the view choice and the chosen category (unless
+        /// "الكل" is ticked).
+        /// </summary>
+        private void Filter()
+        {
+            if (!this.is_load_finish)
+                return;
+            string search = System.Text.RegularExpressions.Regex.Replace(this.txt_search_name.Text, @"[\[\]\*%]", "[$0]").Replace("'", "''");
+            string filter = "(med_name like '%" + search + "%' or med_english like '%" + search + "%')";
+            if (this.current_view == 1)
+                filter += " and med_hidden = false";
+            else if (this.current_view == 2)
+                filter += " and (med_balance > 0 or med_balance_part > 0)";
+            if (!this.chk_all.Checked && this.current_select_node != null)
+                filter += " and com_id = " + this.current_select_node.Tag;
+            this.dt_med.DefaultView.RowFilter = filter;
+        }
+
+        private void Load_List()
+        {
+            if (!this.backgroundWorker1.IsBusy)
+            {
+                this.timer1.Start();
+                this.backgroundWorker1.RunWorkerAsync();
+            }
+        }
+
+        private int Current_Medicin()
+        {
+            return this.dgv_medicin.CurrentRow == null ? 0 : (int)this.dgv_medicin.CurrentRow.Cells["med_id"].Value;
+        }
+
+        private void timer1_Tick(object sender, EventArgs e)
+        {
+            this.progressBar1.Visible = true;
+            this.progressBar1.Value = (this.progressBar1.Value + 10) % 100;
+        }
+
+        private void frm_Medicin_Load(object sender, EventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// Keeps the size, place, view and column order for the next opening.
+        /// </summary>
+        private void frm_Medicin_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            Properties.Settings.Default.frm_medicin_size = base.Size;
+            Properties.Settings.Default.frm_medicin_location = base.Location;
+            Properties.Settings.Default.Medicin_view_type = this.current_view;
+            Properties.Settings.Default.Save();
+            new DAL_User().save_medicin_settings(DAL_General.Entered_user);
+        }
+
+        private void dgv_medicin_ColumnDisplayIndexChanged(object sender, DataGridViewColumnEventArgs e)
+        {
+            if (!this.is_load_finish)
+                return;
+            string[] order = new string[this.dgv_medicin.Columns.Count];
+            foreach (DataGridViewColumn column in this.dgv_medicin.Columns)
+                order[column.DisplayIndex] = column.Name;
+            DAL_General.Entered_user.medicin_settings = string.Join(",", order) + "/" + DAL_General.Entered_user.medicin_settings.Split('/')[1];
+        }
+
+        private void cbo_view_type_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            this.current_view = this.cbo_view_type.SelectedIndex;
+            this.Filter();
+        }
+
+        private void txt_search_name_TextChanged(object sender, EventArgs e)
+        {
+            this.Filter();
+        }
+
+        private void chk_all_CheckedChanged(object sender, EventArgs e)
+        {
+            this.Filter();
+        }
+
+        private void btn_refresh_Click(object sender, EventArgs e)
+        {
+            this.Fill_Tree();
+            this.current_select_node = null;
+            this.Load_List();
+        }
+
+        private void trv_catagory_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
+        {
+            this.current_select_node = e.Node;
+            this.chk_all.Checked = false;
+            this.Filter();
+        }
+
+        private void trv_catagory_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter && this.trv_catagory.SelectedNode != null)
+                this.trv_catagory_NodeMouseDoubleClick(sender, new TreeNodeMouseClickEventArgs(this.trv_catagory.SelectedNode, MouseButtons.Left, 2, 0, 0));
+        }
+
+        private void txt_catagory_search_Enter(object sender, EventArgs e)
+        {
+            if (this.txt_catagory_search.Text == "ادخل اسم المجموعة")
+            {
+                this.txt_catagory_search.Text = "";
+                this.txt_catagory_search.ForeColor = Color.Black;
+            }
+        }
+
+        private void txt_catagory_search_Leave(object sender, EventArgs e)
+        {
+            if (this.txt_catagory_search.Text.Length == 0)
+            {
+                this.txt_catagory_search.ForeColor = Color.Silver;
+                this.txt_catagory_search.Text = "ادخل اسم المجموعة";
+            }
+        }
+
+        /// <summary>
+        /// Selects the first category whose name holds the search text.
+        /// </summary>
+        private void txt_catagory_search_TextChanged(object sender, EventArgs e)
+        {
+            if (this.txt_catagory_search.Text.Length == 0 || this.txt_catagory_search.Text == "ادخل اسم المجموعة")
+                return;
+            foreach (TreeNode node in this.trv_catagory.Nodes)
+                if (node.Text.Contains(this.txt_catagory_search.Text))
+                {
+                    this.current_search_node = node;
+                    this.trv_catagory.SelectedNode = node;
+                    node.EnsureVisible();
+                    return;
+                }
+        }
+
+        private void contx_category_Opening(object sender, CancelEventArgs e)
+        {
+            this.men_category_edit.Enabled = this.men_category_delete.Enabled = this.trv_catagory.SelectedNode != null;
+        }
+
+        /// <summary>
+        /// A new category is named in place; it is stored when its name is accepted.
+        /// </summary>
+        private void men_catgory_level1_new_Click(object sender, EventArgs e)
+        {
+            TreeNode node = this.trv_catagory.Nodes.Add("");
+            this.trv_catagory.SelectedNode = node;
+            this.trv_catagory.LabelEdit = true;
+            node.BeginEdit();
+        }
+
+        private void men_category_edit_Click(object sender, EventArgs e)
+        {
+            if (this.trv_catagory.SelectedNode == null)
+                return;
+            this.trv_catagory.LabelEdit = true;
+            this.trv_catagory.SelectedNode.BeginEdit();
+        }
+
+        /// <summary>
+        /// An empty name or the name of another category is refused.
+        /// </summary>
+        private void trv_catagory_ValidateLabelEdit(object sender, TreeEx.TreeLE.ValidateLabelEditEventArgs e)
+        {
+            foreach (TreeNode node in this.trv_catagory.Nodes)
+                if (node != e.Node && node.Text == e.Label.Trim())
+                    e.Cancel = true;
+            if (e.Label.Trim().Length == 0)
+                e.Cancel = true;
+            if (e.Cancel)
+            {
+                MessageBox.Show("اسم المجموعة فارغ او موجود مسبقا", "المجموعات", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                if (e.Node.Tag == null)
+                    e.Node.Remove();
+            }
+        }
+
+        private void trv_catagory_AfterLabelEdit(object sender, NodeLabelEditEventArgs e)
+        {
+            this.trv_catagory.LabelEdit = false;
+            if (e.Label == null)
+            {
+                if (e.Node.Tag == null)
+                    e.Node.Remove();
+                return;
+            }
+            if (e.Node.Tag == null)
+                this.dal_com.company_new(e.Label.Trim());
+            else
+                this.dal_com.company_rename((int)e.Node.Tag, e.Label.Trim());
+            e.CancelEdit = true;
+            this.btn_refresh_Click(sender, e);
+        }
+
+        private void men_category_delete_Click(object sender, EventArgs e)
+        {
+            if (this.trv_catagory.SelectedNode == null || this.trv_catagory.SelectedNode.Tag == null)
+                return;
+            if (MessageBox.Show("هل تريد حذف المجموعة " + this.trv_catagory.SelectedNode.Text, "حذف", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                return;
+            this.dal_com.company_delete((int)this.trv_catagory.SelectedNode.Tag);
+            this.btn_refresh_Click(sender, e);
+        }
+
+        private void men_new_Click(object sender, EventArgs e)
+        {
+            int com_id = this.current_select_node == null ? 0 : (int)this.current_select_node.Tag;
+            if (new frm_Medicin_Card(0, com_id).ShowDialog(this) == DialogResult.OK)
+                this.Load_List();
+        }
+
+        private void men_edit_Click(object sender, EventArgs e)
+        {
+            if (this.Current_Medicin() != 0 && new frm_Medicin_Card(this.Current_Medicin(), 0).ShowDialog(this) == DialogResult.OK)
+                this.Load_List();
+        }
+
+        private void dgv_medicin_DoubleClick(object sender, EventArgs e)
+        {
+            this.men_edit_Click(sender, e);
+        }
+
+        private void men_delete_Click(object sender, EventArgs e)
+        {
+            if (this.Current_Medicin() == 0)
+                return;
+            if (MessageBox.Show("هل تريد حذف المادة " + this.dgv_medicin.CurrentRow.Cells["med_name"].Value, "حذف المادة", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                return;
+            this.dal_med.Medicin_Delete(this.Current_Medicin());
+            this.Load_List();
+        }
+
+        private void men_material_movment_Click(object sender, EventArgs e)
+        {
+            if (this.Current_Medicin() == 0)
+                return;
+            frm_Finanical_surplus_info frm = new frm_Finanical_surplus_info(this.dal_med.Material_Movement(new DateTime(DateTime.Today.Year, 1, 1), DateTime.Today, this.Current_Medicin()), 1);
+            frm.MdiParent = base.MdiParent;
+            frm.Show();
+        }
+
+        private void men_buy_new_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void men_sell_new_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void tsb_customize_Click(object sender, EventArgs e)
+        {
+            new frm_Medicin_Customize().ShowDialog(this);
+            if (this.dt_med.Columns.Count > 0)
+                this.Show_Fields();
+        }
+
+        private void btn_print_Click(object sender, EventArgs e)
+        {
+            reportview_dgv_medicin frm = new reportview_dgv_medicin(this.dt_med.DefaultView.ToTable(), this.dgv_medicin, this.dgv_medicin);
+            frm.MdiParent = base.MdiParent;
+            frm.Show();
+        }
+
+        /// <summary>
+        /// Writes the shown columns of the list, in their order, to an Excel file the user picks.
+        /// </summary>
+        private void toolStripButton2_Click(object sender, EventArgs e)
+        {
+            System.Data.DataTable list = new System.Data.DataTable("D");
+            var columns = this.dgv_medicin.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).ToList();
+            foreach (DataGridViewColumn column in columns)
+                list.Columns.Add(column.Name, this.dt_med.Columns[column.Name].DataType).Caption = column.HeaderText;
+            foreach (DataRowView row in this.dt_med.DefaultView)
+                list.Rows.Add(columns.Select(c => row[c.Name]).ToArray());
+            DataSet data = new DataSet();
+            data.Tables.Add(list);
+            FastReport.Report report = new FastReport.Report();
+            report.RegisterData(data, "DS");
+            report.GetDataSource("D").Enabled = true;
+            report.SetParameterValue("header", base.Text);
+            report.Prepare();
+            reportview_dgv.Export_Report(report, new FastReport.Export.OoXML.Excel2007Export(), "Excel|*.xlsx");
+        }
+
+        private void toolStripButton1_Click(object sender, EventArgs e)
+        {
+            base.Close();
+        }
+
+        private void cmd_close_Execute(object sender, EventArgs e)
+        {
+            base.Close();
+        }
+
+        private void cmd_min_Execute(object sender, EventArgs e)
+        {
+            base.WindowState = FormWindowState.Minimized;
+        }
+
+        private void cmd_max_Execute(object sender, EventArgs e)
+        {
+            base.WindowState = base.WindowState == FormWindowState.Maximized ? FormWindowState.Normal : FormWindowState.Maximized;
+        }
     }
 }

@@ -6,9 +6,6 @@ using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
 using FastReport;
 using FastReport.Data;
-using FastReport.Dialog;
-using FastReport.Barcode;
-using FastReport.Table;
 using FastReport.Utils;
 using FastReport.Export.Pdf;
 using FastReport.Export.OoXML;
@@ -68,6 +65,10 @@ namespace ELDEREN
 
 
                 string boolstrfields = "";
+                // Changing DataType is only allowed while the column holds no data, so the columns
+                // are retyped on an empty clone and the rows are loaded into it below.
+                DataTable dt_rows = dt;
+                dt = dt.Clone();
                 foreach (System.Data.DataColumn dc in dt.Columns)
                 {
                     if (dc.DataType == typeof(System.Boolean))
@@ -81,9 +82,9 @@ namespace ELDEREN
                         boolstrfields += dc.ColumnName;
                     }
                 }
-                // Rows are reloaded through a reader so the existing values are stored again under
-                // the new string type, for example "True".
-                dt.Load(dt.CreateDataReader(), LoadOption.OverwriteChanges);
+                // Rows are loaded through a reader so the existing values are stored under the new
+                // string type, for example "True".
+                dt.Load(dt_rows.CreateDataReader(), LoadOption.OverwriteChanges);
                 if (boolstrfields.Length > 0)
                 {
                     string[] boolfileds = boolstrfields.Split(',');
@@ -159,6 +160,98 @@ namespace ELDEREN
             catch (Exception)
             {
             }
+        }
+
+        private void Fill_Report()
+        {
+            report = reportview_dgv.Show_Report(previewControl1, dataset.Tables[0], null, flow_panel, txt_header.Text, rdo_vertical.Checked,
+                num_margin_left.Value, num_margin_top.Value, txt_font.Font, num_heigh.Value, kry_topcolor.SelectedColor, kry_tailcolor.SelectedColor);
+        }
+
+        private void btn_refresh_Click(object sender, EventArgs e)
+        {
+            Fill_Report();
+        }
+
+        private void btn_ok_Click(object sender, EventArgs e)
+        {
+            reportview_dgv.Save_Settings("medicin", flow_panel, txt_header.Text, reportview_dgv.Print_Options(rdo_vertical.Checked, num_margin_left.Value,
+                num_margin_top.Value, txt_font.Font, num_heigh.Value, kry_topcolor.SelectedColor, kry_tailcolor.SelectedColor));
+            Fill_Report();
+            grp_setting.Visible = false;
+        }
+
+        private void toolStripButton1_Click(object sender, EventArgs e)
+        {
+            reportview_dgv.Export_Report(report, new Excel2007Export(), "Excel|*.xlsx");
+        }
+
+        private void toolStripButton2_Click(object sender, EventArgs e)
+        {
+            reportview_dgv.Export_Report(report, new PDFExport(), "PDF|*.pdf");
+        }
+
+        private void tsb_tail_Click(object sender, EventArgs e)
+        {
+            grp_setting.Visible = !grp_setting.Visible;
+            grp_setting.BringToFront();
+        }
+
+        private void txt_font_Click(object sender, EventArgs e)
+        {
+            using (FontDialog dialog = new FontDialog { Font = txt_font.Font })
+                if (dialog.ShowDialog() == DialogResult.OK)
+                    txt_font.Font = dialog.Font;
+        }
+
+        private void rdo_vertical_CheckedChanged(object sender, EventArgs e)
+        {
+            pnl_vert.Visible = rdo_vertical.Checked;
+        }
+
+        private void rdo_horizonal_CheckedChanged(object sender, EventArgs e)
+        {
+            pnl_horiz.Visible = rdo_horizonal.Checked;
+        }
+
+        private void kryptonButton1_Click(object sender, EventArgs e)
+        {
+            grp_setting.Visible = false;
+        }
+
+        private void kryptonButton2_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private void toolStripButton3_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private void Close_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private void Min_Click(object sender, EventArgs e)
+        {
+            WindowState = FormWindowState.Minimized;
+        }
+
+        private void Max_Click(object sender, EventArgs e)
+        {
+            WindowState = WindowState == FormWindowState.Maximized ? FormWindowState.Normal : FormWindowState.Maximized;
+        }
+
+        private void reportview_dgv_Load(object sender, EventArgs e)
+        {
+        }
+
+        private void reportview_dgv_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            if (report != null)
+                report.Dispose();
         }
     }
 }
