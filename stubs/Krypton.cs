@@ -19,6 +19,8 @@ namespace ComponentFactory.Krypton.Toolkit
     public enum ButtonEnabled { Container, True, False }
     public enum PaletteButtonSpecStyle { Generic, Close, Max, ArrowMin, FormClose, FormMax, FormMin, FormRestore }
     public enum ButtonStyle { Standalone, Form, Custom1, Custom2 }
+    public enum LabelStyle { NormalControl, NormalPanel, TitleControl, TitlePanel }
+    public enum PaletteMode { Global, ProfessionalSystem, Office2007Blue, Office2010Blue, Office2010Silver, Office2010Black }
 
     /// <summary>Keeps the chosen palette mode for the whole program.</summary>
     public class KryptonManager : Component
@@ -45,11 +47,14 @@ namespace ComponentFactory.Krypton.Toolkit
         public Color Color2 { get; set; }
         public float ColorAngle { get; set; }
         public PaletteColorStyle ColorStyle { get; set; }
+        public InheritBool Draw { get; set; }
+        public int Width { get; set; }
     }
 
     public class PaletteContentText
     {
         public PaletteRelativeAlign TextH { get; set; }
+        public PaletteRelativeAlign TextV { get; set; }
         public Font Font { get; set; }
     }
 
@@ -59,6 +64,8 @@ namespace ComponentFactory.Krypton.Toolkit
         public PaletteRelativeAlign TextH { get; set; }
         public PaletteRelativeAlign TextV { get; set; }
         public InheritBool MultiLine { get; set; }
+        public Font Font { get; set; }
+        public Padding Padding { get; set; }
     }
 
     public class PaletteHeader
@@ -84,6 +91,9 @@ namespace ComponentFactory.Krypton.Toolkit
         public PaletteBackStyle BackStyle { get; set; }
         public PaletteTriple DataCell { get; } = new PaletteTriple();
         public PaletteTriple HeaderColumn { get; } = new PaletteTriple();
+        public int AdjacentGap { get; set; }
+        public InheritBool Draw { get; set; }
+        public InheritBool DrawFocus { get; set; }
     }
 
     /// <summary>The Values of a label or button; its Text is the control's text.</summary>
@@ -189,7 +199,9 @@ namespace ComponentFactory.Krypton.Toolkit
     {
         public KryptonLabel() { Values = new ContentValues(this); AutoSize = true; }
         public ContentValues Values { get; }
+        public LabelStyle LabelStyle { get; set; }
         public PaletteState StateCommon { get; } = new PaletteState();
+        public PaletteState StateNormal { get; } = new PaletteState();
         public override Size GetPreferredSize(Size proposedSize)
         {
             return Text.Length == 0 ? Size : base.GetPreferredSize(proposedSize);
@@ -225,6 +237,7 @@ namespace ComponentFactory.Krypton.Toolkit
 
     public class KryptonTextBox : TextBox
     {
+        public PaletteMode PaletteMode { get; set; }
         public PaletteState StateCommon { get; } = new PaletteState();
     }
 

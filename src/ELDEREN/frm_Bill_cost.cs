@@ -75,7 +75,7 @@ WHERE bil_date<=(select parm1  from query_date) and MEDICIN.med_id in (" + medic
             // rows of 10 and 15.
             foreach (DataRow row in dt_balance.Rows)
             {
-                int med_balance = int.Parse(row["BALANCE"].ToString());
+                long med_balance = int.Parse(row["BALANCE"].ToString());
 
                 DataRow[] rows = dt_med_price_det.Select("med_id=" + row["med_id"], "bil_date desc");
                 for (int i = 0; i < rows.Length; i++)
@@ -83,7 +83,7 @@ WHERE bil_date<=(select parm1  from query_date) and MEDICIN.med_id in (" + medic
 
                     // When this lot covers what is left, only that remainder is recorded and the
                     // walk stops. Older lots are not listed.
-                    if ((int)rows[i]["QUNTITY"] >= med_balance)
+                    if ((long)rows[i]["QUNTITY"] >= med_balance)
                     {
                         DataRow new_row = dt_med_price.NewRow();
 
@@ -124,7 +124,7 @@ WHERE bil_date<=(select parm1  from query_date) and MEDICIN.med_id in (" + medic
                         dt_med_price.Rows.Add(new_row);
                         // If the lots run out before the balance is covered, the loop ends and the
                         // uncovered part gets no row.
-                        med_balance -= (int)rows[i]["QUNTITY"];
+                        med_balance -= (long)rows[i]["QUNTITY"];
                     }
                 }
 
@@ -152,9 +152,9 @@ WHERE bil_date<=(select parm1  from query_date) and MEDICIN.med_id in (" + medic
             foreach (DataRow row in dt_details.Rows)
             {
                 int  det_quntity = int.Parse(row["det_quntity"].ToString());
-                // Here a det_kind other than 0 is multiplied by med_unit2_num to reach the smaller
-                // unit.
-                if(int.Parse(row["det_kind"].ToString())!=0) det_quntity = int.Parse(row["det_quntity"].ToString())*int.Parse(row["med_unit2_num"].ToString());
+                // A det_kind of 0 (box) is multiplied by med_unit2_num to reach the smaller unit, as
+                // in the queries above.
+                if(int.Parse(row["det_kind"].ToString())==0) det_quntity = int.Parse(row["det_quntity"].ToString())*int.Parse(row["med_unit2_num"].ToString());
 
                 // Lots are sorted by bil_date ascending, so the sold quantity uses the oldest of
                 // the lots kept above first.
@@ -225,7 +225,7 @@ WHERE bil_date<=(select parm1  from query_date) and MEDICIN.med_id in (" + medic
             dgv_details.Columns["med_id"].Visible = false;
             dgv_details.Columns["med_name"].HeaderText = "المادة";
             dgv_details.Columns["det_quntity"].HeaderText = "الكمية";
-            dgv_details.Columns["det_COST"].HeaderText = "الكلفة";
+            dgv_details.Columns["det_cost"].HeaderText = "الكلفة";
             dgv_details.Columns["cur"].HeaderText = "العملة";
             dgv_details.Columns["det_unit"].HeaderText = "الوحدة";
             dgv_details.Columns["bil_date"].HeaderText = "تاريخ الشراء";
@@ -244,6 +244,20 @@ WHERE bil_date<=(select parm1  from query_date) and MEDICIN.med_id in (" + medic
             }
             TXT_SP.Text = sp.ToString();
             TXT_DOLAR.Text = doller.ToString();
+        }
+
+        private void frm_Bill_cost_Load(object sender, EventArgs e)
+        {
+        }
+
+        private void cmd_close_Execute(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
+        private void cmd_min_Execute(object sender, EventArgs e)
+        {
+            this.WindowState = FormWindowState.Minimized;
         }
     }
 }
