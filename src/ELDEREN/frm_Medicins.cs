@@ -979,10 +979,24 @@ private void InitializeComponent()
 
         private void men_buy_new_Click(object sender, EventArgs e)
         {
+            this.Open_Bill(0);
         }
 
         private void men_sell_new_Click(object sender, EventArgs e)
         {
+            this.Open_Bill(2);
+        }
+
+        /// <summary>
+        /// A new bill of the kind (0 purchase, 2 sale) starting with the selected medicine.
+        /// </summary>
+        private void Open_Bill(int bil_kind)
+        {
+            if (this.Current_Medicin() == 0)
+                return;
+            frm_Bill frm = new frm_Bill(bil_kind, this.Current_Medicin());
+            frm.MdiParent = base.MdiParent;
+            frm.Show();
         }
 
         private void tsb_customize_Click(object sender, EventArgs e)
