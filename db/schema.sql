@@ -43,6 +43,9 @@ CREATE TABLE medicin (
 
 -- Accounts (customers, suppliers, cash, capital, expenses, ...); ty is the kind of account.
 -- balance and balance_dolar are the account's balance in the first and second currency.
+-- ty, as the accounts tree names the kinds (the last '#'-part of its node names): 1 commercial,
+-- 2 notes payable, 3 capital, 4 notes receivable, 5 quantities list, 6 cash, 7 المحلتين,
+-- 8 expenses, 9 revenues. custm_code: the account's own code.
 CREATE TABLE factory (
   fid INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
   name VARCHAR(100) NOT NULL,
@@ -53,7 +56,17 @@ CREATE TABLE factory (
   start_account INT NOT NULL DEFAULT 0,
   balance INT NOT NULL DEFAULT 0,
   balance_dolar INT NOT NULL DEFAULT 0,
-  start_account_dolar INT NOT NULL DEFAULT 0
+  start_account_dolar INT NOT NULL DEFAULT 0,
+  custm_code VARCHAR(30) NOT NULL DEFAULT ''
+);
+
+-- Each user's flags for adding, editing and deleting accounts: 5 grants the action; any other
+-- value is refused with the text DAL_General.Kinds holds at that index.
+CREATE TABLE factory_privilege (
+  usr_id INT NOT NULL PRIMARY KEY,
+  new_flg INT NOT NULL DEFAULT 0,
+  edit_flg INT NOT NULL DEFAULT 0,
+  delete_flg INT NOT NULL DEFAULT 0
 );
 
 -- bil_kind: 0 purchase, 1 opening stock, 2 sale, 3 sales return. cur_id: 0 or 1, as in currency.
@@ -83,6 +96,8 @@ CREATE TABLE bill_details (
 
 INSERT INTO users (usr_id, usr_name, usr_password, menu_settings) VALUES
   (1, 'مدير', 'admin', ',True,True,False,True,False,True,True,False');
+
+INSERT INTO factory_privilege (usr_id, new_flg, edit_flg, delete_flg) VALUES (1, 5, 5, 5);
 
 INSERT INTO currency (cur_id, cur_name, cur_part) VALUES
   (0, 'ليرة سورية', 0),

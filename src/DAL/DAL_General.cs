@@ -12,6 +12,16 @@ namespace ELDEREN.DAL
         public static bool SELL_WITHOUT_BALANCE;
         public static int DET_ENDATE_DEFAULT;
         public static string dgv_print_option;
+        /// <summary>The kinds of a user's flag for an action, by its value; only 5 grants the action.</summary>
+        public static string[] Kinds =
+        {
+            "لا تملك صلاحية هذه العملية",
+            "صلاحيتك العرض فقط",
+            "صلاحيتك العرض والطباعة فقط",
+            "صلاحيتك الإضافة فقط",
+            "صلاحيتك الإضافة والتعديل فقط",
+            "صلاحية كاملة"
+        };
 
         /// <summary>Loads the currencies and the program's settings once, at the first use of the data layer.</summary>
         static DAL_General()

@@ -15,5 +15,150 @@ namespace ELDEREN.Properties
         {
             get { return ((string)(this["ConnectionString"])); }
         }
+
+        // The accounts tree: each node's function name (checked in the user's privileges) and its
+        // node name, whose third '#'-part is the kind of account (factory.ty, see db/schema.sql).
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("accounts#commercial#1")]
+        public string everyCata
+        {
+            get { return ((string)(this["everyCata"])); }
+        }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("every_cata_q")]
+        public string everyCataQ
+        {
+            get { return ((string)(this["everyCataQ"])); }
+        }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("accounts#quantities#5")]
+        public string everyCataFlg
+        {
+            get { return ((string)(this["everyCataFlg"])); }
+        }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("every_cash")]
+        public string everyCash
+        {
+            get { return ((string)(this["everyCash"])); }
+        }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("accounts#cash#6")]
+        public string everyCashFLG
+        {
+            get { return ((string)(this["everyCashFLG"])); }
+        }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("s_account")]
+        public string Sccount
+        {
+            get { return ((string)(this["Sccount"])); }
+        }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("accounts#s_cash#7")]
+        public string everySCashFLG
+        {
+            get { return ((string)(this["everySCashFLG"])); }
+        }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("all_capital")]
+        public string allCapital
+        {
+            get { return ((string)(this["allCapital"])); }
+        }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("accounts#capital#3")]
+        public string allCapitalFLG
+        {
+            get { return ((string)(this["allCapitalFLG"])); }
+        }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("all_income")]
+        public string allincome
+        {
+            get { return ((string)(this["allincome"])); }
+        }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("accounts#expenses#8")]
+        public string allincomeFLG
+        {
+            get { return ((string)(this["allincomeFLG"])); }
+        }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("all_income_income")]
+        public string allincomeincome
+        {
+            get { return ((string)(this["allincomeincome"])); }
+        }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("accounts#revenues#9")]
+        public string allincomeincomeFLG
+        {
+            get { return ((string)(this["allincomeincomeFLG"])); }
+        }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("every_note")]
+        public string everyNote
+        {
+            get { return ((string)(this["everyNote"])); }
+        }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("accounts#notes#4")]
+        public string everyNoteFlg
+        {
+            get { return ((string)(this["everyNoteFlg"])); }
+        }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("every_reciept")]
+        public string everyReciept
+        {
+            get { return ((string)(this["everyReciept"])); }
+        }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("accounts#reciepts#2")]
+        public string everyRecieptFlg
+        {
+            get { return ((string)(this["everyRecieptFlg"])); }
+        }
+
+        /// <summary>The kind of the signed-in user: -9 passes every privilege test, 1 is an administrator.</summary>
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("1")]
+        public int var_user_type
+        {
+            get { return ((int)(this["var_user_type"])); }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("1000, 580")]
+        public global::System.Drawing.Size frm_account_view_size
+        {
+            get { return ((global::System.Drawing.Size)(this["frm_account_view_size"])); }
+            set { this["frm_account_view_size"] = value; }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("0, 0")]
+        public global::System.Drawing.Point frm_account_view_location
+        {
+            get { return ((global::System.Drawing.Point)(this["frm_account_view_location"])); }
+            set { this["frm_account_view_location"] = value; }
+        }
     }
 }
