@@ -10,6 +10,7 @@ using System.Windows.Forms;
 
 namespace ComponentFactory.Krypton.Toolkit
 {
+    public enum PaletteMode { Global, ProfessionalSystem, ProfessionalOffice2003, Office2007Blue, Office2007Silver, Office2007Black, Office2010Blue, Office2010Silver, Office2010Black, SparkleBlue, SparkleOrange, SparklePurple }
     public enum PaletteModeManager { ProfessionalSystem, ProfessionalOffice2003, Office2007Blue, Office2007Silver, Office2007Black, Office2010Blue, Office2010Silver, Office2010Black, SparkleBlue, SparkleOrange, SparklePurple }
     public enum PaletteRelativeAlign { Inherit, Near, Center, Far }
     public enum PaletteRelativeEdgeAlign { Inherit, Near, Far }
@@ -45,6 +46,8 @@ namespace ComponentFactory.Krypton.Toolkit
         public Color Color2 { get; set; }
         public float ColorAngle { get; set; }
         public PaletteColorStyle ColorStyle { get; set; }
+        public InheritBool Draw { get; set; }
+        public int Width { get; set; }
     }
 
     public class PaletteContentText
@@ -59,6 +62,8 @@ namespace ComponentFactory.Krypton.Toolkit
         public PaletteRelativeAlign TextH { get; set; }
         public PaletteRelativeAlign TextV { get; set; }
         public InheritBool MultiLine { get; set; }
+        public Color Color1 { get; set; }
+        public Font Font { get; set; }
     }
 
     public class PaletteHeader
@@ -155,15 +160,15 @@ namespace ComponentFactory.Krypton.Toolkit
         public List<ButtonSpecAny> ButtonSpecs { get; } = new List<ButtonSpecAny>();
         public PaletteState StateCommon { get; } = new PaletteState();
 
-        /// <summary>Shows the button specs in a bar across the top of the window, which grows by its height.</summary>
+        /// <summary>Shows the button specs at the right end of a bar across the top of the window, which grows by its height.</summary>
         protected override void OnLoad(EventArgs e)
         {
             if (ButtonSpecs.Count > 0)
             {
-                FlowLayoutPanel bar = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 26, FlowDirection = FlowDirection.LeftToRight };
-                foreach (ButtonSpecAny spec in ButtonSpecs)
+                FlowLayoutPanel bar = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 26, FlowDirection = FlowDirection.RightToLeft };
+                for (int i = ButtonSpecs.Count - 1; i >= 0; i--)
                 {
-                    ButtonSpecAny current = spec;
+                    ButtonSpecAny spec = ButtonSpecs[i], current = spec;
                     spec.button = new Button { Text = spec.Caption, Width = 30, Height = 22, Visible = spec.Visible, Enabled = spec.Enabled != ButtonEnabled.False };
                     spec.button.Click += (s, a) => current.PerformClick(this);
                     bar.Controls.Add(spec.button);
@@ -226,6 +231,7 @@ namespace ComponentFactory.Krypton.Toolkit
     public class KryptonTextBox : TextBox
     {
         public PaletteState StateCommon { get; } = new PaletteState();
+        public PaletteMode PaletteMode { get; set; }
     }
 
     public class KryptonComboBox : ComboBox, ISupportInitialize

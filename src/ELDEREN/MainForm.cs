@@ -431,6 +431,13 @@ namespace ELDEREN
         frm.Show();
     }
 
+    private void men_account_tree_Click(object sender, EventArgs e)
+    {
+        frm_Accounts frm = new frm_Accounts();
+        frm.MdiParent = this;
+        frm.Show();
+    }
+
     private void men_exit_Click(object sender, EventArgs e)
     {
         Application.Exit();

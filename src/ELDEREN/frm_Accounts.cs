@@ -7,6 +7,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using ELDEREN.Properties;
+using MDI = ELDEREN.MainForm;
 
 namespace ELDEREN
 {
@@ -52,7 +53,9 @@ namespace ELDEREN
           #region Function Fill Tree
           private void Fill_Tree()
           {
-              TreeNode tn;
+              // The top-level node whose Tag "0-0" the kinds name as their parent.
+              trv_accounts.Nodes.Clear();
+              trv_accounts.Nodes.Add("0-0", "الحسابات", 6, 6).Tag = "0-0";
               Add_Node("0-0", this, Settings.Default.everyCata, "الحسابات التجارية", this.trv_accounts, 0, 0, 0);
               Add_Node("0-0", Settings.Default.everyCataQ, Settings.Default.everyCataFlg, "قائمة الكميات", this.trv_accounts, 0, 0, 1);
               Add_Node("0-0",Settings.Default.everyCash, Settings.Default.everyCashFLG, "الحسابات النقدية", this.trv_accounts, 0, 0, 1);
@@ -68,14 +71,9 @@ namespace ELDEREN
               // select the first node ..
               if (this.trv_accounts.Nodes.Count > 0)
               {
-                  tn = get_first_leave_node(this.trv_accounts.Nodes[0]);
-                  while(int.Parse(tn.Tag.ToString()) <= 4000)
-                  {
-                      tn = tn.NextVisibleNode;
-                  }
-                  this.trv_accounts.SelectedNode = trv_accounts.Nodes[0].Nodes[0];
-                  
-                  men_account_statment_Click(null, null);
+                  this.trv_accounts.SelectedNode = current_trw_node = trv_accounts.Nodes[0].Nodes[0];
+                  GET_Current_dt(current_trw_node);
+                  SELECT();
               }
           }
 
@@ -95,8 +93,8 @@ namespace ELDEREN
 
         #region أضافة مجموعة الى الشجرة بدون شروط
             /// <summary>
-            /// Adds the node under the first top-level node whose Tag equals parent and whose
-            /// ImageIndex is 0, 3, 4, 6 or 8; only top-level nodes are searched. User type -9
+            /// Adds the node, tagged with its kind, under the first top-level node whose Tag equals
+            /// parent and whose ImageIndex is 0, 3, 4, 6 or 8; only top-level nodes are searched. User type -9
             /// always passes the privilege test. Otherwise the form's Name must not be listed in
             /// user_priv while Privilege_Mdi_Flag is false, or the value read for ":fun," must
             /// exceed 5, or get_child_(fun) must be 0. When no top-level node qualifies, the node
@@ -111,7 +109,7 @@ namespace ELDEREN
                 #region put all data on tree node 
                 tree_node.Name = fun;
                 tree_node.Text = text;
-                tree_node.Tag = parent;
+                tree_node.Tag = ConvertFromTagToFlow(fun);
                 tree_node.ImageIndex = photo;
                 tree_node.SelectedImageIndex = photo;
                 #endregion
@@ -139,7 +137,7 @@ namespace ELDEREN
                 #region put all data on tree node 
                 tree_node.Name = var_content;
                 tree_node.Text = text;
-                tree_node.Tag = parent;
+                tree_node.Tag = ConvertFromTagToFlow(var_content);
                 tree_node.ImageIndex = photo;
                 tree_node.SelectedImageIndex = photo;
                 #endregion
@@ -174,6 +172,12 @@ namespace ELDEREN
               if (child_val == Settings.Default.Sccount)
                   child =6 ;
               return child;
+          }
+
+          /// <summary>The kind of account a node's name (or tag) carries: its third '#'-part.</summary>
+          int ConvertFromTagToFlow(string tag)
+          {
+              return int.Parse(tag.Split('#')[2]);
           }
           #endregion;
 
@@ -271,14 +275,14 @@ namespace ELDEREN
 
         #region Operation When Click
         /// <summary>
-        /// Set only by a tree double-click; the statement handler reads it.
+        /// Set by Fill_Tree's first selection and by a tree double-click; the statement handler reads it.
         /// </summary>
         TreeNode current_trw_node;
         /// <summary>
-        /// A node with no children loads its own rows and opens its statement. For a node with
-        /// children, the first leaf's Tag is read as a number and followed through linked account
-        /// nodes until the value is at or below 3000 or equals 7000. Every exception, including a
-        /// non-numeric Tag, is swallowed by the empty catch and leaves the grid as it was.
+        /// A node with no children shows its own rows and opens the first one's statement. For a
+        /// node with children, the first leaf's Tag is read as a number and followed through linked account
+        /// nodes until the value is at or below 3000 or equals 7000. Every exception is swallowed
+        /// by the empty catch.
         /// </summary>
         private void trv_accounts_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
         {
@@ -289,6 +293,7 @@ namespace ELDEREN
                 {
                         this.dgv_details.DataSource = null;
                         GET_Current_dt(current_trw_node);
+                        SELECT();
                         this.men_account_statment_Click(sender, e);
                 }
                 else
@@ -489,6 +494,11 @@ namespace ELDEREN
         {
             Dispose();
         }
+
+        private void cmd_close_Execute(object sender, EventArgs e)
+        {
+            this.Close();
+        }
         #endregion
 
         #region Min
@@ -559,6 +569,7 @@ namespace ELDEREN
         #region refresh & print 
         private void btn_refresh_Click(object sender, EventArgs e)
         {
+            GET_Current_dt(this.trv_accounts.SelectedNode);
             this.SELECT();
         }
         private void btn_print_Click(object sender, EventArgs e)

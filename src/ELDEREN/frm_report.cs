@@ -2,9 +2,6 @@ using System;
 using System.Collections.Generic;
 using FastReport.Data;
 using FastReport.Utils;
-using FastReport.Dialog;
-using FastReport.Barcode;
-using FastReport.Table;
 using System.Data;
 
 namespace ELDEREN
@@ -46,6 +43,59 @@ namespace ELDEREN
             this.ds = ds1;
             this.type = type1;
             fill_report();
+        }
+
+        /// <summary>
+        /// Lays the data set's tables out (the first as the body, a second as its totals) under the
+        /// header the set carries, on a portrait page for type 0 and a landscape one for type 1.
+        /// </summary>
+        private void fill_report()
+        {
+            FReport.RegisterData(ds, "ds");
+            foreach (DataTable table in ds.Tables)
+                FReport.GetDataSource(table.TableName).Enabled = true;
+            FReport.SetParameterValue("header", ds.ExtendedProperties["header"]);
+            FReport.Pages[0].PaperWidth = type == 0 ? 210f : 297f;
+            FReport.Pages[0].PaperHeight = type == 0 ? 297f : 210f;
+            FReport.Prepare();
+        }
+
+        private void frm_report_Load(object sender, EventArgs e)
+        {
+            FReport.Preview = previewControl1;
+            FReport.ShowPrepared();
+        }
+
+        /// <summary>Settings: turns the page between portrait and landscape and lays the report out again.</summary>
+        private void toolStripButton1_Click(object sender, EventArgs e)
+        {
+            type = type == 0 ? 1 : 0;
+            fill_report();
+            FReport.ShowPrepared();
+        }
+
+        private void Min_Click(object sender, EventArgs e)
+        {
+            WindowState = System.Windows.Forms.FormWindowState.Minimized;
+        }
+
+        private void Max_Click(object sender, EventArgs e)
+        {
+            WindowState = System.Windows.Forms.FormWindowState.Maximized;
+            c_max.Visible = false;
+            c_restore.Visible = true;
+        }
+
+        private void Restore_Click(object sender, EventArgs e)
+        {
+            WindowState = System.Windows.Forms.FormWindowState.Normal;
+            c_restore.Visible = false;
+            c_max.Visible = true;
+        }
+
+        private void Close_Click(object sender, EventArgs e)
+        {
+            Close();
         }
 
 
