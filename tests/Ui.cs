@@ -21,16 +21,16 @@ namespace ELDEREN.Tests
                     return (T)type.GetField(field, All).GetValue(owner);
         }
 
-        public static void Call(object owner, string method)
+        public static void Call(object owner, string method, EventArgs e = null)
         {
-            owner.GetType().GetMethod(method, All).Invoke(owner, new object[] { owner, EventArgs.Empty });
+            owner.GetType().GetMethod(method, All).Invoke(owner, new object[] { owner, e ?? EventArgs.Empty });
         }
 
         /// <summary>
-        /// Runs the action, closing each message box it shows and answering each file dialog with
-        /// file_name; returns the message boxes' texts.
+        /// Runs the action, closing each message box it shows (with the answer, when given) and
+        /// answering each file dialog with file_name; returns the message boxes' texts.
         /// </summary>
-        public static List<string> Answer(Action action, string file_name = null)
+        public static List<string> Answer(Action action, string file_name = null, DialogResult answer = DialogResult.None)
         {
             List<string> texts = new List<string>();
             Timer timer = new Timer { Interval = 100 };
@@ -39,7 +39,10 @@ namespace ELDEREN.Tests
                 foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
                 {
                     texts.Add((string)box.GetType().GetField("msgbox_text", All).GetValue(box));
-                    box.Close();
+                    if (answer == DialogResult.None)
+                        box.Close();
+                    else
+                        box.DialogResult = answer;
                 }
                 foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "DialogForm" && f.Visible).ToList())
                 {
@@ -52,6 +55,31 @@ namespace ELDEREN.Tests
             try { action(); }
             finally { timer.Stop(); }
             return texts;
+        }
+
+        /// <summary>
+        /// Runs the action, handing the first dialog of type T it shows to act, then closing it;
+        /// a failure in act is thrown once the action returns.
+        /// </summary>
+        public static void Modal<T>(Action action, Action<T> act) where T : Form
+        {
+            Exception failure = null;
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (form == null)
+                    return;
+                timer.Stop();
+                try { act(form); }
+                catch (Exception x) { failure = x; }
+                finally { form.Close(); }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); }
+            if (failure != null)
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failure).Throw();
         }
     }
 }
