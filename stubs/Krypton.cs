@@ -10,6 +10,7 @@ using System.Windows.Forms;
 
 namespace ComponentFactory.Krypton.Toolkit
 {
+    public enum PaletteMode { Global, ProfessionalSystem, ProfessionalOffice2003, Office2007Blue, Office2007Silver, Office2007Black, Office2010Blue, Office2010Silver, Office2010Black, SparkleBlue, SparkleOrange, SparklePurple }
     public enum PaletteModeManager { ProfessionalSystem, ProfessionalOffice2003, Office2007Blue, Office2007Silver, Office2007Black, Office2010Blue, Office2010Silver, Office2010Black, SparkleBlue, SparkleOrange, SparklePurple }
     public enum PaletteRelativeAlign { Inherit, Near, Center, Far }
     public enum PaletteRelativeEdgeAlign { Inherit, Near, Far }
@@ -20,7 +21,6 @@ namespace ComponentFactory.Krypton.Toolkit
     public enum PaletteButtonSpecStyle { Generic, Close, Max, ArrowMin, FormClose, FormMax, FormMin, FormRestore }
     public enum ButtonStyle { Standalone, Form, Custom1, Custom2 }
     public enum LabelStyle { NormalControl, NormalPanel, TitleControl, TitlePanel }
-    public enum PaletteMode { Global, ProfessionalSystem, Office2007Blue, Office2010Blue, Office2010Silver, Office2010Black }
 
     /// <summary>Keeps the chosen palette mode for the whole program.</summary>
     public class KryptonManager : Component
@@ -68,6 +68,7 @@ namespace ComponentFactory.Krypton.Toolkit
         public PaletteRelativeAlign MultiLineH { get; set; }
         public Font Font { get; set; }
         public Padding Padding { get; set; }
+        public Color Color1 { get; set; }
     }
 
     public class PaletteHeader
@@ -168,8 +169,8 @@ namespace ComponentFactory.Krypton.Toolkit
         public PaletteState StateCommon { get; } = new PaletteState();
 
         /// <summary>
-        /// Shows the button specs in a bar across the top of the window, which grows by its height
-        /// (the controls placed by position move down by as much).
+        /// Shows the button specs at the right end of a bar across the top of the window, which
+        /// grows by its height (the controls placed by position move down by as much).
         /// Under Mono, which lays tool strips out left to right whatever their RightToLeft, the
         /// right-to-left tool strips are mirrored as Windows does.
         /// </summary>
@@ -179,10 +180,10 @@ namespace ComponentFactory.Krypton.Toolkit
                 Mirror(this);
             if (ButtonSpecs.Count > 0)
             {
-                FlowLayoutPanel bar = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 26, FlowDirection = FlowDirection.LeftToRight };
-                foreach (ButtonSpecAny spec in ButtonSpecs)
+                FlowLayoutPanel bar = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 26, FlowDirection = FlowDirection.RightToLeft };
+                for (int i = ButtonSpecs.Count - 1; i >= 0; i--)
                 {
-                    ButtonSpecAny current = spec;
+                    ButtonSpecAny spec = ButtonSpecs[i], current = spec;
                     spec.button = new Button { Text = spec.Caption, Width = 30, Height = 22, Visible = spec.Visible, Enabled = spec.Enabled != ButtonEnabled.False };
                     spec.button.Click += (s, a) => current.PerformClick(this);
                     bar.Controls.Add(spec.button);

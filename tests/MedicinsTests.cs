@@ -136,12 +136,11 @@ namespace ELDEREN.Tests
         [Fact]
         public void Fields_write_the_ticks_back_and_the_list_shows_only_the_ticked_columns()
         {
-            Ui.Answer(() => Ui.Call(catalogue, "tsb_customize_Click"), dialog: form =>
+            Ui.Modal<frm_Medicin_Customize>(() => Ui.Call(catalogue, "tsb_customize_Click"), form =>
             {
                 DataGridView fields = Ui.Get<DataGridView>(form, "dgv_All_field");
                 fields[0, 1].Value = false;
                 fields[0, 4].Value = true;
-                form.Close();
             });
             string[] flags = DAL_General.select("select medicin_settings from users where usr_id=1").Rows[0][0].ToString().Split('/')[1].Split(',');
             Assert.Equal(new[] { "False", "True" }, new[] { flags[2], flags[5] });

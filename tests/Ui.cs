@@ -45,14 +45,12 @@ namespace ELDEREN.Tests
         }
 
         /// <summary>
-        /// Runs the action, answering each message box it shows (with answer, else closing it),
-        /// each file dialog with file_name, and handing each other dialog to the dialog action;
-        /// returns the message boxes' texts.
+        /// Runs the action, answering each message box it shows (with answer, else closing it) and
+        /// each file dialog with file_name; returns the message boxes' texts.
         /// </summary>
-        public static List<string> Answer(Action action, string file_name = null, DialogResult answer = DialogResult.None, Action<Form> dialog = null)
+        public static List<string> Answer(Action action, string file_name = null, DialogResult answer = DialogResult.None)
         {
             List<string> texts = new List<string>();
-            List<Form> handled = new List<Form>();
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
@@ -63,11 +61,6 @@ namespace ELDEREN.Tests
                         box.DialogResult = answer;
                     else
                         box.Close();
-                }
-                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && f.GetType().Assembly != typeof(Form).Assembly && !handled.Contains(f)).ToList())
-                {
-                    handled.Add(form);
-                    dialog(form);
                 }
                 foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "DialogForm" && f.Visible).ToList())
                 {
@@ -80,6 +73,31 @@ namespace ELDEREN.Tests
             try { action(); }
             finally { timer.Stop(); }
             return texts;
+        }
+
+        /// <summary>
+        /// Runs the action, handing the first dialog of type T it shows to act, then closing it;
+        /// a failure in act is thrown once the action returns.
+        /// </summary>
+        public static void Modal<T>(Action action, Action<T> act) where T : Form
+        {
+            Exception failure = null;
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (form == null)
+                    return;
+                timer.Stop();
+                try { act(form); }
+                catch (Exception x) { failure = x; }
+                finally { form.Close(); }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); }
+            if (failure != null)
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failure).Throw();
         }
     }
 }
