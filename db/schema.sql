@@ -4,7 +4,16 @@ CREATE TABLE users (
   usr_id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
   usr_name VARCHAR(50) NOT NULL,
   usr_password VARCHAR(50) COLLATE utf8mb4_bin NOT NULL,
-  menu_settings VARCHAR(200) NOT NULL
+  menu_settings VARCHAR(200) NOT NULL,
+  USER_PERM VARCHAR(50) NOT NULL DEFAULT ''
+);
+
+-- Each user's privileges: privileage_value is نعم or لا; statement ' ماليه' holds the finance screens'.
+CREATE TABLE privileage (
+  privileage_UserId INT NOT NULL,
+  privileage_statmentName VARCHAR(100) NOT NULL,
+  privileage_name VARCHAR(100) NOT NULL,
+  privileage_value VARCHAR(20) NOT NULL
 );
 
 CREATE TABLE currency (
@@ -56,6 +65,36 @@ CREATE TABLE factory (
   start_account_dolar INT NOT NULL DEFAULT 0
 );
 
+-- The cash box: receipts (pay_from) and payments (pay_to) of an account (pay_fid) in a currency on
+-- a day. Entries made by a sale, purchase or return name their bill.
+CREATE TABLE payment (
+  pay_id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  cur_id INT NOT NULL DEFAULT 0,
+  pay_fid INT NOT NULL,
+  pay_from INT NOT NULL DEFAULT 0,
+  pay_to INT NOT NULL DEFAULT 0,
+  pay_note VARCHAR(500) NULL,
+  pay_date DATE NOT NULL,
+  pay_date_time DATETIME NOT NULL,
+  bil_id_pk INT NULL,
+  sup_bill_id_pk INT NULL,
+  repn_bil_id INT NULL,
+  repn_bil_id_pur INT NULL
+);
+
+-- The log of the operations (log_ope_id, DAL_LOGS.log_ty) on the accounts' entries.
+CREATE TABLE logs (
+  log_id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  log_fac_id INT NOT NULL,
+  log_ope_id INT NOT NULL,
+  log_pk INT NOT NULL,
+  log_bill_pk INT NOT NULL DEFAULT 0,
+  log_notes VARCHAR(500) NULL,
+  log_res INT NOT NULL DEFAULT 0,
+  log_date DATE NOT NULL,
+  log_creator_win VARCHAR(100) NULL
+);
+
 -- bil_kind: 0 purchase, 1 opening stock, 2 sale, 3 sales return. cur_id: 0 or 1, as in currency.
 -- fid: the account (factory) of the bill.
 CREATE TABLE bill (
@@ -81,8 +120,14 @@ CREATE TABLE bill_details (
   det_enddate DATE NULL
 );
 
-INSERT INTO users (usr_id, usr_name, usr_password, menu_settings) VALUES
-  (1, 'مدير', 'admin', ',True,True,False,True,False,True,True,False');
+INSERT INTO users (usr_id, usr_name, usr_password, menu_settings, USER_PERM) VALUES
+  (1, 'مدير', 'admin', ',True,True,False,True,False,True,True,False', 'مدير');
+
+INSERT INTO privileage (privileage_UserId, privileage_statmentName, privileage_name, privileage_value) VALUES
+  (1, ' ماليه', 'طباعة', 'نعم'),
+  (1, ' ماليه', 'حفظ', 'نعم'),
+  (1, ' ماليه', 'حذف', 'نعم'),
+  (1, ' ماليه', 'كتابة وطباعة القبض والصرف', 'نعم');
 
 INSERT INTO currency (cur_id, cur_name, cur_part) VALUES
   (0, 'ليرة سورية', 0),

@@ -30,6 +30,9 @@ namespace ComponentFactory.Krypton.Toolkit
     public enum PaletteBackStyle { PanelClient, GridBackgroundSheet, ControlLowProfile }
     public enum PaletteColorStyle { Inherit, Solid, Dashed, Switch25 }
     public enum InheritBool { Inherit, True, False }
+    public enum PaletteMode { Global, ProfessionalSystem, Office2007Blue, SparkleBlue }
+    public enum DataGridViewStyle { List, Sheet, Custom1, Mixed }
+    public enum GridStyle { List, Sheet, Custom1 }
 
     public class PaletteBack
     {
@@ -45,6 +48,8 @@ namespace ComponentFactory.Krypton.Toolkit
         public Color Color2 { get; set; }
         public float ColorAngle { get; set; }
         public PaletteColorStyle ColorStyle { get; set; }
+        public InheritBool Draw { get; set; }
+        public int Width { get; set; }
     }
 
     public class PaletteContentText
@@ -59,6 +64,8 @@ namespace ComponentFactory.Krypton.Toolkit
         public PaletteRelativeAlign TextH { get; set; }
         public PaletteRelativeAlign TextV { get; set; }
         public InheritBool MultiLine { get; set; }
+        public Color Color1 { get; set; }
+        public Font Font { get; set; }
     }
 
     public class PaletteHeader
@@ -226,6 +233,20 @@ namespace ComponentFactory.Krypton.Toolkit
     public class KryptonTextBox : TextBox
     {
         public PaletteState StateCommon { get; } = new PaletteState();
+        public PaletteMode PaletteMode { get; set; }
+    }
+
+    public class KryptonDateTimePicker : DateTimePicker
+    {
+        public DateTime CalendarTodayDate { get; set; }
+    }
+
+    /// <summary>The styles a grid's palette is built from.</summary>
+    public class DataGridViewStyles
+    {
+        public DataGridViewStyle Style { get; set; }
+        public PaletteBackStyle StyleBackground { get; set; }
+        public GridStyle StyleColumn { get; set; }
     }
 
     public class KryptonComboBox : ComboBox, ISupportInitialize
@@ -245,10 +266,67 @@ namespace ComponentFactory.Krypton.Toolkit
             System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
 
         public PaletteState StateCommon { get; } = new PaletteState();
+        public DataGridViewStyles GridStyles { get; } = new DataGridViewStyles();
 
         protected override void OnHandleCreated(EventArgs e)
         {
             KeepBinding(() => base.OnHandleCreated(e));
+        }
+
+        /// <summary>
+        /// Entering the new row of a table adds a row with the table's defaults and moves onto it,
+        /// as the grid does on .NET: Mono's grid adds stray rows for it that take the edits.
+        /// </summary>
+        protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
+        {
+            if (!(DataSource is System.Data.DataTable table))
+            {
+                base.OnUserAddedRow(e);
+                return;
+            }
+            int column = CurrentCell.ColumnIndex;
+            table.Rows.Add(table.NewRow());
+            CurrentCell = Rows[NewRowIndex - 1].Cells[column];
+        }
+
+        /// <summary>A combo box cell shows its item's text, as on .NET: Mono's grid shows the value.</summary>
+        protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
+        {
+            base.OnCellFormatting(e);
+            if (e.ColumnIndex >= 0 && Columns[e.ColumnIndex] is DataGridViewComboBoxColumn column && column.DataSource is System.Data.DataTable items && column.ValueMember.Length > 0)
+                foreach (System.Data.DataRow item in items.Rows)
+                    if (Equals(item[column.ValueMember], e.Value))
+                    {
+                        e.Value = item[column.DisplayMember].ToString();
+                        e.FormattingApplied = true;
+                    }
+        }
+
+        /// <summary>
+        /// A combo box cell takes the chosen item's value as soon as it is chosen, as on .NET:
+        /// Mono's grid parses the shown text as the value, which fails and keeps the cell editing.
+        /// </summary>
+        protected override void OnEditingControlShowing(DataGridViewEditingControlShowingEventArgs e)
+        {
+            base.OnEditingControlShowing(e);
+            if (e.Control is DataGridViewComboBoxEditingControl combo && !combos.Contains(combo))
+            {
+                combos.Add(combo);
+                combo.SelectionChangeCommitted += (s, a) => Choose(combo);
+            }
+        }
+
+        readonly List<ComboBox> combos = new List<ComboBox>();
+
+        /// <summary>Ends the combo box's edit and gives its cell the chosen item's value.</summary>
+        void Choose(ComboBox combo)
+        {
+            if (combo.ValueMember.Length == 0 || combo.SelectedItem == null || CurrentCell == null)
+                return;
+            object value = combo.SelectedValue;
+            DataGridViewCell cell = CurrentCell;
+            CancelEdit();
+            cell.Value = value;
         }
 
         protected override void OnBindingContextChanged(EventArgs e)

@@ -12,6 +12,8 @@ namespace ELDEREN.DAL
         public static bool SELL_WITHOUT_BALANCE;
         public static int DET_ENDATE_DEFAULT;
         public static string dgv_print_option;
+        /// <summary>The privileges get_user_privileage loaded, with the user's role (USER_PERM).</summary>
+        public static DataTable dt_user_priv = new DataTable();
 
         /// <summary>Loads the currencies and the program's settings once, at the first use of the data layer.</summary>
         static DAL_General()
@@ -44,6 +46,44 @@ namespace ELDEREN.DAL
             using (MySqlConnection con = connection())
                 new MySqlDataAdapter(command(con, sql, values)).Fill(dt);
             return dt;
+        }
+
+        /// <summary>
+        /// Loads the user's privileges of every screen into dt_user_priv (the screens' keys are
+        /// not kept apart, so form_key selects nothing more).
+        /// </summary>
+        public static void get_user_privileage(int usr_id, string form_key)
+        {
+            dt_user_priv = select(@"select p.*, u.USER_PERM from privileage p inner join users u on u.usr_id = p.privileage_UserId
+where p.privileage_UserId = @usr_id", usr_id);
+        }
+
+        /// <summary>Reads a privilege value written as نعم, true or 1 as true, anything else as false.</summary>
+        public static bool Convert2BoolAny(string value, out bool result)
+        {
+            result = value == "نعم" || value == "1" || string.Equals(value, "true", System.StringComparison.OrdinalIgnoreCase);
+            return result;
+        }
+
+        /// <summary>
+        /// The account the grids show for a stored account number. Every kind of account is kept in
+        /// the one table factory, so both are its fid.
+        /// </summary>
+        public static int OutAccount(int kind, int fid)
+        {
+            return fid;
+        }
+
+        /// <summary>The stored account number (fid) of an account the grids show; see OutAccount.</summary>
+        public static int ConvertAccount(int kind, int account)
+        {
+            return account;
+        }
+
+        /// <summary>As ConvertAccount(kind, account), for an entry of the given amount.</summary>
+        public static int ConvertAccount(int kind, int amount, int account)
+        {
+            return account;
         }
 
         public static int one_op(string sql, params object[] values)

@@ -25,6 +25,8 @@ namespace ELDEREN
             this.men_exit = new System.Windows.Forms.ToolStripMenuItem();
             this.men_material = new System.Windows.Forms.ToolStripMenuItem();
             this.men_material_movment = new System.Windows.Forms.ToolStripMenuItem();
+            this.men_account = new System.Windows.Forms.ToolStripMenuItem();
+            this.men_account_box = new System.Windows.Forms.ToolStripMenuItem();
             this.pnl_top = new System.Windows.Forms.Panel();
             this.tableLayoutPanel5 = new System.Windows.Forms.TableLayoutPanel();
             this.lbl_day_name = new System.Windows.Forms.Label();
@@ -48,7 +50,8 @@ namespace ELDEREN
             this.menuStrip1.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.men_file,
-            this.men_material});
+            this.men_material,
+            this.men_account});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
@@ -114,6 +117,21 @@ namespace ELDEREN
             this.men_material_movment.Size = new System.Drawing.Size(200, 22);
             this.men_material_movment.Text = "حركة المواد";
             this.men_material_movment.Click += new System.EventHandler(this.men_material_movment_Click);
+            // 
+            // men_account
+            // 
+            this.men_account.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.men_account_box});
+            this.men_account.Name = "men_account";
+            this.men_account.Size = new System.Drawing.Size(70, 20);
+            this.men_account.Text = "الحسابات";
+            // 
+            // men_account_box
+            // 
+            this.men_account_box.Name = "men_account_box";
+            this.men_account_box.Size = new System.Drawing.Size(200, 22);
+            this.men_account_box.Text = "الصندوق";
+            this.men_account_box.Click += new System.EventHandler(this.men_account_box_Click);
             // 
             // pnl_top
             // 

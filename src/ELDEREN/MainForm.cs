@@ -431,6 +431,16 @@ namespace ELDEREN
         frm.Show();
     }
 
+    /// <summary>
+    /// The day's cash box.
+    /// </summary>
+    private void men_account_box_Click(object sender, EventArgs e)
+    {
+        frm_Box frm = new frm_Box();
+        frm.MdiParent = this;
+        frm.Show();
+    }
+
     private void men_exit_Click(object sender, EventArgs e)
     {
         Application.Exit();

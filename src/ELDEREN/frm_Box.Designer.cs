@@ -19,6 +19,10 @@ namespace ELDEREN
             this.pay_fid = new System.Windows.Forms.DataGridViewComboBoxColumn();
             this.pay_note = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.bil_id_pk = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.sup_bill_id_pk = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.repn_bil_id = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.repn_bil_id_pur = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.new_check = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.men_delete = new System.Windows.Forms.ToolStripMenuItem();
             this.كشفحسابToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -90,7 +94,11 @@ namespace ELDEREN
             this.pay_to,
             this.pay_fid,
             this.pay_note,
-            this.bil_id_pk});
+            this.bil_id_pk,
+            this.sup_bill_id_pk,
+            this.repn_bil_id,
+            this.repn_bil_id_pur,
+            this.new_check});
             this.dgv_details.ContextMenuStrip = this.contextMenuStrip1;
             this.dgv_details.Location = new System.Drawing.Point(3, 40);
             this.dgv_details.Name = "dgv_details";
@@ -111,6 +119,7 @@ namespace ELDEREN
             // 
             // pay_id
             // 
+            this.pay_id.DataPropertyName = "pay_id";
             this.pay_id.HeaderText = "pay_id";
             this.pay_id.Name = "pay_id";
             this.pay_id.Resizable = System.Windows.Forms.DataGridViewTriState.False;
@@ -124,6 +133,7 @@ namespace ELDEREN
             payFromStyle.SelectionForeColor = System.Drawing.Color.Red;
             this.pay_from.DefaultCellStyle = payFromStyle;
             this.pay_from.FillWeight = 9.350199F;
+            this.pay_from.DataPropertyName = "pay_from";
             this.pay_from.HeaderText = "المقبوضات";
             this.pay_from.Name = "pay_from";
             this.pay_from.Resizable = System.Windows.Forms.DataGridViewTriState.False;
@@ -134,6 +144,7 @@ namespace ELDEREN
             payToStyle.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.pay_to.DefaultCellStyle = payToStyle;
             this.pay_to.FillWeight = 9.350199F;
+            this.pay_to.DataPropertyName = "pay_to";
             this.pay_to.HeaderText = "المدفوعات";
             this.pay_to.Name = "pay_to";
             this.pay_to.Resizable = System.Windows.Forms.DataGridViewTriState.False;
@@ -142,6 +153,7 @@ namespace ELDEREN
             // 
             this.pay_fid.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.Nothing;
             this.pay_fid.FillWeight = 14.0253F;
+            this.pay_fid.DataPropertyName = "pay_fid";
             this.pay_fid.HeaderText = "الحساب";
             this.pay_fid.Name = "pay_fid";
             this.pay_fid.ReadOnly = true;
@@ -151,15 +163,45 @@ namespace ELDEREN
             // pay_note
             // 
             this.pay_note.FillWeight = 18.7004F;
+            this.pay_note.DataPropertyName = "pay_note";
             this.pay_note.HeaderText = "البيان";
             this.pay_note.Name = "pay_note";
             this.pay_note.Resizable = System.Windows.Forms.DataGridViewTriState.False;
             // 
             // bil_id_pk
             // 
+            this.bil_id_pk.DataPropertyName = "bil_id_pk";
             this.bil_id_pk.HeaderText = "sell_id";
             this.bil_id_pk.Name = "bil_id_pk";
             this.bil_id_pk.Visible = false;
+            // 
+            // sup_bill_id_pk
+            // 
+            this.sup_bill_id_pk.DataPropertyName = "sup_bill_id_pk";
+            this.sup_bill_id_pk.HeaderText = "sup_bill_id_pk";
+            this.sup_bill_id_pk.Name = "sup_bill_id_pk";
+            this.sup_bill_id_pk.Visible = false;
+            // 
+            // repn_bil_id
+            // 
+            this.repn_bil_id.DataPropertyName = "repn_bil_id";
+            this.repn_bil_id.HeaderText = "repn_bil_id";
+            this.repn_bil_id.Name = "repn_bil_id";
+            this.repn_bil_id.Visible = false;
+            // 
+            // repn_bil_id_pur
+            // 
+            this.repn_bil_id_pur.DataPropertyName = "repn_bil_id_pur";
+            this.repn_bil_id_pur.HeaderText = "repn_bil_id_pur";
+            this.repn_bil_id_pur.Name = "repn_bil_id_pur";
+            this.repn_bil_id_pur.Visible = false;
+            // 
+            // new_check
+            // 
+            this.new_check.DataPropertyName = "new_check";
+            this.new_check.HeaderText = "new_check";
+            this.new_check.Name = "new_check";
+            this.new_check.Visible = false;
             // 
             // contextMenuStrip1
             // 
@@ -760,6 +802,10 @@ namespace ELDEREN
         private System.Windows.Forms.DataGridViewComboBoxColumn pay_fid;
         private System.Windows.Forms.DataGridViewTextBoxColumn pay_note;
         private System.Windows.Forms.DataGridViewTextBoxColumn bil_id_pk;
+        private System.Windows.Forms.DataGridViewTextBoxColumn sup_bill_id_pk;
+        private System.Windows.Forms.DataGridViewTextBoxColumn repn_bil_id;
+        private System.Windows.Forms.DataGridViewTextBoxColumn repn_bil_id_pur;
+        private System.Windows.Forms.DataGridViewTextBoxColumn new_check;
         private System.Windows.Forms.Panel panel2;
         private System.Windows.Forms.BindingNavigator bindingNavigator2;
         private System.Windows.Forms.ToolStripButton btn_refresh;

@@ -23,8 +23,6 @@ namespace ELDEREN
         public frm_Box()
         {
             InitializeComponent();
-            // A copy is bound so the combo box has its own view of the shared currency table.
-            cbo_currency.DataSource = DAL_General.dt_currency.Copy();
             cbo_currency.DisplayMember = "cur_name";
             cbo_currency.ValueMember = "cur_id";
            
@@ -59,12 +57,35 @@ namespace ELDEREN
             dgv_materials.Columns["balance"].DefaultCellStyle.Font = new Font("tahoma", 9f, FontStyle.Bold);
             dgv_materials.Columns["balance_dolar"].DefaultCellStyle.Font = new Font("tahoma", 9f, FontStyle.Bold);
             dgv_materials.Columns["name"].Width = 160;
-            // Setting the index here raises SelectedIndexChanged, which loads the day's box and
-            // totals before the form is shown.
+            // A copy is bound so the combo box has its own view of the shared currency table.
+            // Binding it selects the first currency and raises SelectedIndexChanged, which loads
+            // the day's box and totals before the form is shown.
+            cbo_currency.DataSource = DAL_General.dt_currency.Copy();
             cbo_currency.SelectedIndex = 0;
         }
 
         ///////declare events ////
+        private void cmd_max_Execute(object sender, EventArgs e)
+        {
+            if (this.WindowState == FormWindowState.Maximized)
+            {
+                this.WindowState = FormWindowState.Normal;
+            }
+            else
+            {
+                this.WindowState = FormWindowState.Maximized;
+            }
+        }
+
+        private void cmd_close_Execute(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
+        private void cmd_min_Execute(object sender, EventArgs e)
+        {
+            this.WindowState = FormWindowState.Minimized;
+        }
     
       
         private void btn_refresh_Click(object sender, EventArgs e)
@@ -75,7 +96,6 @@ namespace ELDEREN
             {
                 dal_box.GET_BOX_ALL(dtp_doc_date.Value.Year + "/" + dtp_doc_date.Value.Month + "/" + dtp_doc_date.Value.Day);
 
-                if (dal_box.dt_from.Rows.Count > 0)
                 {
                     dgv_details.DataSource = dal_box.dt_from;
                     dgv_details.Columns["pay_fid"].Width = 200;
@@ -83,8 +103,9 @@ namespace ELDEREN
 
                     foreach (DataGridViewRow dr in dgv_details.Rows)
                     {
-                        // The display conversion of pay_fid must run on every row before editing,
-                        // since saves convert the value back.
+                        if (dr.IsNewRow) continue;
+                        // The display conversion of pay_fid must run on every stored row before
+                        // editing, since saves convert the value back; the new row holds none.
                         dr.Cells["pay_fid"].Value = DAL_General.OutAccount(2,(int)dr.Cells["pay_fid"].Value);
                         if (Convert.IsDBNull(dr.Cells[1].Value))
                         {
@@ -113,7 +134,6 @@ namespace ELDEREN
             {
                 dal_box.GET_BOX_ALL_DOLLER(dtp_doc_date.Value.Year + "/" + dtp_doc_date.Value.Month + "/" + dtp_doc_date.Value.Day);
 
-                if (dal_box.dt_from.Rows.Count > 0)
                 {
                     dgv_details.DataSource = dal_box.dt_from;
                     dgv_details.Columns["pay_fid"].Width = 200;
@@ -121,6 +141,7 @@ namespace ELDEREN
 
                     foreach (DataGridViewRow dr in dgv_details.Rows)
                     {
+                        if (dr.IsNewRow) continue;
                         dr.Cells["pay_fid"].Value = DAL_General.OutAccount(2, (int)dr.Cells["pay_fid"].Value);
                         if (Convert.IsDBNull(dr.Cells[1].Value))
                         {
@@ -179,13 +200,13 @@ namespace ELDEREN
             {
                 dal_box.GET_BOX_ALL_DOLLER(dtp_doc_date.Value.Year + "/" + dtp_doc_date.Value.Month + "/" + dtp_doc_date.Value.Day);
             }
-            if (dal_box.dt_from.Rows.Count > 0)
             {
                 dgv_details.DataSource = dal_box.dt_from;
                 dgv_details.Columns["pay_fid"].ReadOnly = false;
                 dgv_details.Columns["pay_fid"].Width = 200;
                 foreach (DataGridViewRow dr in dgv_details.Rows)
                 {
+                    if (dr.IsNewRow) continue;
                     dr.Cells["pay_fid"].Value = DAL_General.OutAccount(2, (int)dr.Cells["pay_fid"].Value);
                     if (Convert.IsDBNull(dr.Cells[1].Value))
                     {
@@ -283,11 +304,11 @@ namespace ELDEREN
                             {
                                 // value_after is computed here but is not read again in this
                                 // method.
-                                value_after = (int)(Decimal)dgv_details.CurrentRow.Cells[1].Value;
+                                value_after = (int)dgv_details.CurrentRow.Cells[1].Value;
                             }
                             else
                             {
-                                value_after = (int)(Decimal)dgv_details.CurrentRow.Cells[2].Value;
+                                value_after = (int)dgv_details.CurrentRow.Cells[2].Value;
                             }
 
 
@@ -331,19 +352,21 @@ namespace ELDEREN
                             // the writes below from re-entering CellEndEdit. Without it, the
                             // restore would raise the edit prompt or write to the database again.
                             // The handler must be attached again afterwards, or later edits go
-                            // unhandled.
+                            // unhandled. The grid's table is then the box's table again, for the
+                            // totals and the later edits.
                             this.dgv_details.CellEndEdit -= (this.dgv_details_CellEndEdit);
                             dgv_details.CurrentRow.Cells["pay_from"].Value = dal_box.dt_from.Rows[0]["pay_from"];
                             dgv_details.CurrentRow.Cells["pay_to"].Value = dal_box.dt_from.Rows[0]["pay_to"];
                             this.dgv_details.CellEndEdit += new DataGridViewCellEventHandler(this.dgv_details_CellEndEdit);
+                            dal_box.dt_from = (DataTable)dgv_details.DataSource;
                         }
                     }
                     else
                     {
-                        // Column 3 equal to 0 marks a row that has just been typed in. Any other
-                        // value means a row tied to a sale or purchase, whose amounts are restored
+                        // Column 5 (bil_id_pk) equal to 0 marks a row that has just been typed in.
+                        // Any other value means a row tied to a sale, whose amounts are restored
                         // instead of saved.
-                        if ((int)dgv_details.CurrentRow.Cells[3].Value == 0) // ببند جديد
+                        if ((int)dgv_details.CurrentRow.Cells[5].Value == 0) // ببند جديد
                         {
 
                             // A new row is saved only when the account cell is not DBNull.
@@ -409,6 +432,7 @@ namespace ELDEREN
                             dgv_details.CurrentRow.Cells["pay_from"].Value = dal_box.dt_from.Rows[0]["pay_from"];
                             dgv_details.CurrentRow.Cells["pay_to"].Value = dal_box.dt_from.Rows[0]["pay_to"];
                             this.dgv_details.CellEndEdit += new DataGridViewCellEventHandler(this.dgv_details_CellEndEdit);
+                            dal_box.dt_from = (DataTable)dgv_details.DataSource;
                         }
 
 
@@ -501,11 +525,11 @@ namespace ELDEREN
                             object value_after = "";
                             if ((int)dgv_details.CurrentRow.Cells[1].Value != 0)
                             {
-                                value_after = (int)(Decimal)dgv_details.CurrentRow.Cells[1].Value;
+                                value_after = (int)dgv_details.CurrentRow.Cells[1].Value;
                             }
                             else
                             {
-                                value_after = (int)(Decimal)dgv_details.CurrentRow.Cells[2].Value;
+                                value_after = (int)dgv_details.CurrentRow.Cells[2].Value;
                             }
 
 
@@ -544,12 +568,13 @@ namespace ELDEREN
                             dgv_details.CurrentRow.Cells["pay_from"].Value = dal_box.dt_from.Rows[0]["pay_from"];
                             dgv_details.CurrentRow.Cells["pay_to"].Value = dal_box.dt_from.Rows[0]["pay_to"];
                             this.dgv_details.CellEndEdit += new DataGridViewCellEventHandler(this.dgv_details_CellEndEdit);
+                            dal_box.dt_from = (DataTable)dgv_details.DataSource;
                         }
                     }
                     else
                     {
-                        // A 0 in column 3 means a new row, as in the first-currency branch.
-                        if ((int)dgv_details.CurrentRow.Cells[3].Value == 0) // ببند جديد
+                        // A 0 in column 5 means a new row, as in the first-currency branch.
+                        if ((int)dgv_details.CurrentRow.Cells[5].Value == 0) // ببند جديد
                         {
 
                             if (this.AllParameterIsOk(dgv_details.CurrentRow.Index) == true)
@@ -610,6 +635,7 @@ namespace ELDEREN
                             dgv_details.CurrentRow.Cells["pay_from"].Value = dal_box.dt_from.Rows[0]["pay_from"];
                             dgv_details.CurrentRow.Cells["pay_to"].Value = dal_box.dt_from.Rows[0]["pay_to"];
                             this.dgv_details.CellEndEdit += new DataGridViewCellEventHandler(this.dgv_details_CellEndEdit);
+                            dal_box.dt_from = (DataTable)dgv_details.DataSource;
                         }
 
 
@@ -820,6 +846,7 @@ namespace ELDEREN
                 dgv_details.CurrentRow.Cells["pay_from"].Value = dal_box.dt_from.Rows[0]["pay_from"];
                 dgv_details.CurrentRow.Cells["pay_to"].Value = dal_box.dt_from.Rows[0]["pay_to"];
                 this.dgv_details.CellEndEdit += new DataGridViewCellEventHandler(this.dgv_details_CellEndEdit);
+                dal_box.dt_from = (DataTable)dgv_details.DataSource;
             }
         }
 
@@ -1227,10 +1254,12 @@ namespace ELDEREN
 
         /// <summary>
         /// Although this handler is attached to dgv_materials, most of it styles dgv_details at the
-        /// same row index.
+        /// same row index: an index dgv_details lacks, or a row there without its account yet, is
+        /// left alone.
         /// </summary>
         private void dgv_materials_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
+            if (e.RowIndex >= dgv_details.Rows.Count || !(dgv_details.Rows[e.RowIndex].Cells[3].Value is int)) return;
             // حجم الصف
             this.dgv_details.Rows[e.RowIndex].Height = 32;
             int var_money = 0;
@@ -1419,15 +1448,15 @@ namespace ELDEREN
 
         private void dgv_details_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
-            if (dgv_details.CurrentCell.ColumnIndex == 0)
+            if (dgv_details.CurrentCell.ColumnIndex == 3)
             {
-                // The account picker opens only on the first column of a row with no pay_id or a
+                // The account picker opens only on the account column of a row with no pay_id or a
                 // pay_id of 0. Saved rows keep their account.
                 if (Convert.IsDBNull(dgv_details.CurrentRow.Cells["pay_id"].Value) || (int)dgv_details.CurrentRow.Cells["pay_id"].Value == 0)
                 {
                     // The picker panel is placed 30 pixels to the right of and 80 pixels below the
                     // cell.
-                    pnl_material.Location = new Point(dgv_details.GetCellDisplayRectangle(0, dgv_details.CurrentRow.Index, false).X + 30, dgv_details.GetCellDisplayRectangle(0, dgv_details.CurrentRow.Index, false).Y + 80);
+                    pnl_material.Location = new Point(dgv_details.GetCellDisplayRectangle(3, dgv_details.CurrentRow.Index, false).X + 30, dgv_details.GetCellDisplayRectangle(3, dgv_details.CurrentRow.Index, false).Y + 80);
                     dgv_materials.Columns["fid"].Visible = false;
                     dgv_materials.Columns["ty"].Visible = false;
                     dgv_materials.Columns["name"].HeaderText = "الحساب";
@@ -1453,10 +1482,10 @@ namespace ELDEREN
             if (dgv_details.CurrentRow != null)
             {
                 // This shortcut opens the same picker as EditingControlShowing, on any row, as
-                // long as the first column is current.
-                if (dgv_details.CurrentCell.ColumnIndex == 0)
+                // long as the account column is current.
+                if (dgv_details.CurrentCell.ColumnIndex == 3)
                 {
-                    pnl_material.Location = new Point(dgv_details.GetCellDisplayRectangle(0, dgv_details.CurrentRow.Index, false).X + 30, dgv_details.GetCellDisplayRectangle(0, dgv_details.CurrentRow.Index, false).Y + 80);
+                    pnl_material.Location = new Point(dgv_details.GetCellDisplayRectangle(3, dgv_details.CurrentRow.Index, false).X + 30, dgv_details.GetCellDisplayRectangle(3, dgv_details.CurrentRow.Index, false).Y + 80);
                     dgv_materials.Columns["fid"].Visible = false;
                     dgv_materials.Columns["ty"].Visible = false;
                     dgv_materials.Columns["name"].HeaderText = "الحساب";
@@ -1661,9 +1690,7 @@ namespace ELDEREN
             {
                 dal_box.GET_BOX_ALL(dtp_doc_date.Value.Year + "/" + dtp_doc_date.Value.Month + "/" + dtp_doc_date.Value.Day);
 
-                // With no rows, the grid keeps its previous DataSource, but the totals are
-                // recalculated from the new, empty dt_from.
-                if (dal_box.dt_from.Rows.Count > 0)
+                // The grid shows the new dt_from, with no rows on a day without entries.
                 {
                     dgv_details.DataSource = dal_box.dt_from;
                     dgv_details.Columns["pay_fid"].Width = 200;
@@ -1671,6 +1698,7 @@ namespace ELDEREN
 
                     foreach (DataGridViewRow dr in dgv_details.Rows)
                     {
+                        if (dr.IsNewRow) continue;
                         // Each pay_fid is replaced with the account value for display. The
                         // CellEndEdit code converts it back with ConvertAccount(1, …) before
                         // saving.
@@ -1718,7 +1746,6 @@ namespace ELDEREN
             {
                 dal_box.GET_BOX_ALL_DOLLER(dtp_doc_date.Value.Year + "/" + dtp_doc_date.Value.Month + "/" + dtp_doc_date.Value.Day);
 
-                if (dal_box.dt_from.Rows.Count > 0)
                 {
                     dgv_details.DataSource = dal_box.dt_from;
                     dgv_details.Columns["pay_fid"].Width = 200;
@@ -1726,6 +1753,7 @@ namespace ELDEREN
 
                     foreach (DataGridViewRow dr in dgv_details.Rows)
                     {
+                        if (dr.IsNewRow) continue;
                         dr.Cells["pay_fid"].Value = DAL_General.OutAccount(2, (int)dr.Cells["pay_fid"].Value);
                         if (Convert.IsDBNull(dr.Cells[1].Value))
                         {

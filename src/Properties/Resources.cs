@@ -18,5 +18,10 @@ namespace ELDEREN.Properties
         {
             get { return ((global::System.Drawing.Bitmap)(ResourceManager.GetObject("search"))); }
         }
+
+        internal static global::System.Drawing.Bitmap _154
+        {
+            get { return ((global::System.Drawing.Bitmap)(ResourceManager.GetObject("_154"))); }
+        }
     }
 }
