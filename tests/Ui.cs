@@ -21,16 +21,16 @@ namespace ELDEREN.Tests
                     return (T)type.GetField(field, All).GetValue(owner);
         }
 
-        public static void Call(object owner, string method)
+        public static void Call(object owner, string method, EventArgs e = null)
         {
-            owner.GetType().GetMethod(method, All).Invoke(owner, new object[] { owner, EventArgs.Empty });
+            owner.GetType().GetMethod(method, All).Invoke(owner, new object[] { owner, e ?? EventArgs.Empty });
         }
 
         /// <summary>
-        /// Runs the action, closing each message box it shows and answering each file dialog with
-        /// file_name; returns the message boxes' texts.
+        /// Runs the action, closing each message box it shows (or answering it with answer) and
+        /// answering each file dialog with file_name; returns the message boxes' texts.
         /// </summary>
-        public static List<string> Answer(Action action, string file_name = null)
+        public static List<string> Answer(Action action, string file_name = null, DialogResult answer = DialogResult.None)
         {
             List<string> texts = new List<string>();
             Timer timer = new Timer { Interval = 100 };
@@ -39,7 +39,10 @@ namespace ELDEREN.Tests
                 foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
                 {
                     texts.Add((string)box.GetType().GetField("msgbox_text", All).GetValue(box));
-                    box.Close();
+                    if (answer == DialogResult.None)
+                        box.Close();
+                    else
+                        box.DialogResult = answer;
                 }
                 foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "DialogForm" && f.Visible).ToList())
                 {
