@@ -97,8 +97,8 @@ values (@cur_id, @pay_fid, @pay_from, @pay_to, @day, now()); select last_insert_
             pay_id_pk = Convert.ToInt32(DAL_General.select("select max(pay_id) from payment").Rows[0][0]);
         }
 
-        /// <summary>Loads the stored entry pay_id into dt_from (the box passes 1, 1, 0 for the rest).</summary>
-        public void payment_getbyid(int pay_id, int kind, int cur, int bill)
+        /// <summary>Loads the stored entry pay_id into dt_from (the box passes 1, 1, 0 after it, which select nothing more).</summary>
+        public void payment_getbyid(int pay_id, int flag1, int flag2, int flag3)
         {
             dt_from = DAL_General.select("select " + columns + " from payment where pay_id = @pay_id", pay_id);
         }
@@ -124,9 +124,9 @@ values (@cur_id, @pay_fid, @pay_from, @pay_to, @day, now()); select last_insert_
 
         /// <summary>
         /// Deletes the entry pay_id, brings its account's balance up to the rest, and takes it out of
-        /// dt_from (the box passes 2 and 1 for the rest).
+        /// dt_from (the box passes 2 before it and 1 after it, which select nothing more).
         /// </summary>
-        public void delete_payment(int kind, int pay_id, int count)
+        public void delete_payment(int flag1, int pay_id, int flag2)
         {
             DataTable entry = DAL_General.select("select pay_fid, cur_id from payment where pay_id = @pay_id", pay_id);
             DAL_General.one_op("delete from payment where pay_id = @pay_id", pay_id);

@@ -5,7 +5,7 @@ namespace ELDEREN
     /// <summary>A dialog that lists accounts; OK gives the fid of the chosen one in acc_fid.</summary>
     public class frm_itemFinder : Form
     {
-        protected DataGridView dgv_items = new DataGridView();
+        protected DataGridView dgv_items = new ComponentFactory.Krypton.Toolkit.KryptonDataGridView();
         Button btn_ok = new Button();
         public int acc_fid;
 

@@ -11,7 +11,7 @@ namespace ELDEREN
     /// </summary>
     public class frm_worker_accounting_report : Form
     {
-        DataGridView dgv_details = new DataGridView
+        ComponentFactory.Krypton.Toolkit.KryptonDataGridView dgv_details = new ComponentFactory.Krypton.Toolkit.KryptonDataGridView
         {
             Dock = DockStyle.Fill,
             ReadOnly = true,
