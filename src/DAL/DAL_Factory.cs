@@ -64,5 +64,12 @@ delete from factory where fid = @fid", fid);
         public int Select_New_Flg() { return flag("new_flg"); }
         public int Select_Edit_Flg() { return flag("edit_flg"); }
         public int Select_Delete_Flg() { return flag("delete_flg"); }
+
+        /// <summary>The accounts of kind ty (all of them for -1), by name.</summary>
+        public DataTable Factory_All_Get(int ty)
+        {
+            return DAL_General.select(@"select fid, name, ty, phone1, mobile, address, start_account, balance, balance_dolar, start_account_dolar
+from factory where @ty = -1 or ty = @ty order by name", ty);
+        }
     }
 }

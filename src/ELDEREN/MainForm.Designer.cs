@@ -28,6 +28,7 @@ namespace ELDEREN
             this.men_material_tree = new System.Windows.Forms.ToolStripMenuItem();
             this.men_account = new System.Windows.Forms.ToolStripMenuItem();
             this.men_account_tree = new System.Windows.Forms.ToolStripMenuItem();
+            this.men_account_box = new System.Windows.Forms.ToolStripMenuItem();
             this.pnl_top = new System.Windows.Forms.Panel();
             this.tableLayoutPanel5 = new System.Windows.Forms.TableLayoutPanel();
             this.lbl_day_name = new System.Windows.Forms.Label();
@@ -130,7 +131,8 @@ namespace ELDEREN
             // men_account
             // 
             this.men_account.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.men_account_tree});
+            this.men_account_tree,
+            this.men_account_box});
             this.men_account.Name = "men_account";
             this.men_account.Size = new System.Drawing.Size(70, 20);
             this.men_account.Text = "الحسابات";
@@ -141,6 +143,13 @@ namespace ELDEREN
             this.men_account_tree.Size = new System.Drawing.Size(200, 22);
             this.men_account_tree.Text = "شجرة الحسابات";
             this.men_account_tree.Click += new System.EventHandler(this.men_account_tree_Click);
+            // 
+            // men_account_box
+            // 
+            this.men_account_box.Name = "men_account_box";
+            this.men_account_box.Size = new System.Drawing.Size(200, 22);
+            this.men_account_box.Text = "الصندوق";
+            this.men_account_box.Click += new System.EventHandler(this.men_account_box_Click);
             // 
             // pnl_top
             // 

@@ -192,5 +192,21 @@ namespace ELDEREN.Properties
             get { return ((global::System.Drawing.Point)(this["frm_account_view_location"])); }
             set { this["frm_account_view_location"] = value; }
         }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("0, 0")]
+        public global::System.Drawing.Point frm_box_location
+        {
+            get { return ((global::System.Drawing.Point)(this["frm_box_location"])); }
+            set { this["frm_box_location"] = value; }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("800, 600")]
+        public global::System.Drawing.Size frm_box_size
+        {
+            get { return ((global::System.Drawing.Size)(this["frm_box_size"])); }
+            set { this["frm_box_size"] = value; }
+        }
     }
 }
