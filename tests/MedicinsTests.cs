@@ -83,6 +83,27 @@ namespace ELDEREN.Tests
         }
 
         [Fact]
+        public void Closing_keeps_the_view_for_the_next_opening()
+        {
+            int view = Properties.Settings.Default.Medicin_view_type;
+            try
+            {
+                Ui.Get<KryptonComboBox>(catalogue, "cbo_view_type").SelectedIndex = 2;
+                catalogue.Close();
+                Ui.Call(main, "men_material_tree_Click");
+                frm_Medicins next = main.MdiChildren.OfType<frm_Medicins>().Single(f => f != catalogue);
+                Ui.Wait(() => Ui.Get<bool>(next, "is_load_finish"));
+                Assert.Equal(2, Ui.Get<KryptonComboBox>(next, "cbo_view_type").SelectedIndex);
+                Assert.All(Ui.Get<DataTable>(next, "dt_med").DefaultView.Cast<DataRowView>(), row => Assert.True(Convert.ToDecimal(row["med_balance"]) > 0 || Convert.ToDecimal(row["med_balance_part"]) > 0));
+            }
+            finally
+            {
+                Properties.Settings.Default.Medicin_view_type = view;
+                Properties.Settings.Default.Save();
+            }
+        }
+
+        [Fact]
         public void Category_names_that_are_empty_or_taken_are_refused_and_new_renamed_and_deleted_ones_are_stored()
         {
             TreeEx.TreeLE tree = Ui.Get<TreeEx.TreeLE>(catalogue, "trv_catagory");

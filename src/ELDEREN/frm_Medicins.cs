@@ -794,10 +794,8 @@ private void InitializeComponent()
         {
             if (!this.is_load_finish)
                 return;
-            string[] order = new string[this.dgv_medicin.Columns.Count];
-            foreach (DataGridViewColumn column in this.dgv_medicin.Columns)
-                order[column.DisplayIndex] = column.Name;
-            DAL_General.Entered_user.medicin_settings = string.Join(",", order) + "/" + DAL_General.Entered_user.medicin_settings.Split('/')[1];
+            string order = string.Join(",", this.dgv_medicin.Columns.Cast<DataGridViewColumn>().OrderBy(c => c.DisplayIndex).Select(c => c.Name));
+            DAL_General.Entered_user.medicin_settings = order + "/" + DAL_General.Entered_user.medicin_settings.Split('/')[1];
         }
 
         private void cbo_view_type_SelectedIndexChanged(object sender, EventArgs e)
