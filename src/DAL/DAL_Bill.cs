@@ -4,16 +4,11 @@ using System.Data;
 namespace ELDEREN.DAL
 {
     /// <summary>
-    /// The bills: the accounts and medicines a bill picks from, saving a bill with its lines, and
+    /// The bills: the medicines a bill picks from, saving a bill with its lines, and
     /// the lines of a saved sale in the form the bill cost screen reads.
     /// </summary>
     public class DAL_Bill
     {
-        public DataTable Accounts_Get()
-        {
-            return DAL_General.select("select fid, name from factory order by name");
-        }
-
         public DataTable Medicins_Get()
         {
             return DAL_General.select("select med_id, med_name, med_unit2_num from medicin order by med_name");

@@ -26,7 +26,7 @@ namespace ELDEREN
             this.bil_kind = bil_kind;
             this.Text = bil_kind == 2 ? "فاتورة مبيعات" : "فاتورة مشتريات";
             btn_cost.Visible = bil_kind == 2;
-            cbo_account.DataSource = dal_bill.Accounts_Get();
+            cbo_account.DataSource = new DAL_Factory().Factory_All_Get(-1);
             cbo_account.DisplayMember = "name";
             cbo_account.ValueMember = "fid";
             cbo_currency.DataSource = DAL_General.dt_currency.Copy();
