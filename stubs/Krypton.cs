@@ -6,6 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace ComponentFactory.Krypton.Toolkit
@@ -365,6 +366,18 @@ namespace ComponentFactory.Krypton.Toolkit
             DataGridViewCell cell = CurrentCell;
             CancelEdit();
             cell.Value = value;
+        }
+
+        /// <summary>
+        /// Entering the grid with no current cell makes the first shown cell current, as on .NET:
+        /// Mono leaves none.
+        /// </summary>
+        protected override void OnEnter(EventArgs e)
+        {
+            base.OnEnter(e);
+            DataGridViewColumn first = Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).FirstOrDefault();
+            if (CurrentCell == null && Rows.Count > 0 && first != null)
+                CurrentCell = Rows[0].Cells[first.Index];
         }
 
         protected override void OnBindingContextChanged(EventArgs e)

@@ -189,18 +189,24 @@ namespace ELDEREN.Tests
         }
 
         [Fact]
-        public void Deleting_an_entry_asks_logs_deletes_and_the_totals_and_balance_follow()
+        public void Deleting_the_last_entry_while_its_note_is_edited_asks_logs_deletes_and_the_box_goes_on()
         {
             Entry(fid_a, day, 0, 100, 0);
             int id = Entry(fid_a, day, 0, 0, 30);
             Ui.Call(box, "btn_refresh_Click");
-            Grid.CurrentCell = Grid.Rows[1].Cells["pay_to"];
+            Grid.CurrentCell = Grid.Rows[1].Cells["pay_note"];
+            Grid.BeginEdit(true);
+            Grid.EditingControl.Text = name;
             Assert.Equal(new[] { "هل تريد فعلا حذف هذا البند" }, Ui.Answer(() => Ui.Call(box, "men_delete_Click"), answer: DialogResult.Yes));
             Assert.Empty(DAL_General.select("select * from payment where pay_id=@id", id).Rows);
             Assert.DoesNotContain(id, Grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["pay_id"].Value));
             Assert.Equal(new[] { "100.00", "0.00", "100.00" }, new[] { Total("txt_loaner"), Total("txt_madiun"), Total("txt_balance") });
             Assert.Equal(-100, Balance(fid_a, "balance"));
             Assert.Equal(2, DAL_General.select("select * from logs where log_pk=@id and log_ope_id=@ope", id, (int)DAL_LOGS.log_ty.box_delete).Rows.Count);
+
+            Ui.Call(box, "btn_refresh_Click");
+            Assert.NotEqual(name, Grid.Rows[0].Cells["pay_note"].Value);
+            Assert.Equal("100.00", Total("txt_loaner"));
         }
 
         [Fact]
@@ -276,6 +282,11 @@ namespace ELDEREN.Tests
             Assert.True(viewer.Visible);
             DataGridView rows = viewer.Viewer.Controls.OfType<DataGridView>().Single();
             Assert.Equal(new object[] { 100, 0 }, rows.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["pay_from"].Value).ToArray());
+
+            // The screen goes on with its own currency: a receipt typed after the print is in dollars.
+            Assert.True(Type(NewRow(fid_a), "pay_from", 10));
+            Assert.Equal(1, DAL_General.select("select cur_id from payment where pay_fid=@fid and pay_from=10", fid_a).Rows[0][0]);
+            Assert.Equal("15.00", Total("txt_loaner"));
         }
 
         [Fact]

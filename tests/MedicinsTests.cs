@@ -126,8 +126,16 @@ namespace ELDEREN.Tests
         }
 
         [Fact]
-        public void Card_stores_a_named_medicine_and_refuses_one_without_a_name()
+        public void Card_stores_a_named_medicine_and_refuses_one_without_a_name_or_a_category()
         {
+            frm_Medicin_Card orphan = new frm_Medicin_Card(0, 0);
+            orphan.Show();
+            orphan.Controls.Find("med_name", true).Single().Text = name + "o";
+            Assert.Single(Ui.Answer(() => Ui.Call(orphan, "btn_save_Click")));
+            Assert.Empty(DAL_General.select("select * from medicin where med_name=@name", name + "o").Rows);
+            orphan.Close();
+
+
             frm_Medicin_Card card = new frm_Medicin_Card(0, com_id);
             card.Show();
             Assert.Single(Ui.Answer(() => Ui.Call(card, "btn_save_Click")));

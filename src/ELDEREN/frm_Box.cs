@@ -172,11 +172,12 @@ namespace ELDEREN
         {
             dal_box.bil_name = "تقرير الحركة اليومية";
             // The print always loads the first-currency box for the day, whatever currency is
-            // selected.
-            dal_box.GET_BOX_ALL(dtp_doc_date.Value.Year + "/" + dtp_doc_date.Value.Month + "/" + dtp_doc_date.Value.Day);
+            // selected, into a box of its own so that the screen keeps its currency and rows.
+            DAL_Box print_box = new DAL_Box();
+            print_box.GET_BOX_ALL(dtp_doc_date.Value.Year + "/" + dtp_doc_date.Value.Month + "/" + dtp_doc_date.Value.Day);
             
             Rpt_viwer view = new Rpt_viwer();
-            view.rpt_11.SetDataSource(dal_box.dt_from);
+            view.rpt_11.SetDataSource(print_box.dt_from);
 
             view.Viewer.ReportSource = view.rpt_11;
             view.Viewer.DisplayGroupTree = false;
@@ -716,7 +717,8 @@ namespace ELDEREN
                         dal_log.log_date = DateTime.Today;
                         dal_log.LOGS_CD(false);
                         ////////
-                        dal_box.delete_payment(2,(int)dgv_details.CurrentRow.Cells["pay_id"].Value, 1);
+                        dgv_details.CurrentCell = null;
+                        dal_box.delete_payment(2, dal_log.log_pk, 1);
                         calc_box();
                         calc_footers();
                     }
@@ -735,7 +737,8 @@ namespace ELDEREN
                         dal_log.log_date = DateTime.Today;
                         dal_log.LOGS_CD(false);
                         ////////
-                        dal_box.delete_payment(2, (int)dgv_details.CurrentRow.Cells["pay_id"].Value, 1);
+                        dgv_details.CurrentCell = null;
+                        dal_box.delete_payment(2, dal_log.log_pk, 1);
                         calc_box_dollar();
                         calc_footers_dollar();
                     }

@@ -126,7 +126,7 @@ namespace ELDEREN
         }
 
         /// <summary>
-        /// A card without a name is refused; otherwise the medicine is stored.
+        /// A card without a name or a group is refused; otherwise the medicine is stored.
         /// </summary>
         private void btn_save_Click(object sender, EventArgs e)
         {
@@ -134,6 +134,11 @@ namespace ELDEREN
             if (this.dt_med.Rows[0]["med_name"].ToString().Trim().Length == 0)
             {
                 MessageBox.Show("ادخل اسم المادة", "بطاقة المادة", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            if (Convert.IsDBNull(this.dt_med.Rows[0]["com_id"]) || Convert.ToInt32(this.dt_med.Rows[0]["com_id"]) == 0)
+            {
+                MessageBox.Show("اختر المجموعة", "بطاقة المادة", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             this.dal_med.Medicin_Save(this.med_id, this.dt_med.Rows[0]);
