@@ -61,7 +61,7 @@ namespace FastReport
             Tail = on.Count > 1 ? on[1] : null;
             Header = Param("header", "");
             Font given = Param("font", (Font)null) ?? new Font("Tahoma", 9f);
-            Font font = PixelFont(given, 1f, FontStyle.Regular), bold = PixelFont(given, 1f, FontStyle.Bold), big = PixelFont(given, 1.3f, FontStyle.Bold);
+            Font font = null, bold = null, big = PixelFont(given, 1.3f, FontStyle.Bold);
             float rowH = Param("row_height", 20);
             Color topColor = Param("top_color", Color.LightGray), tailColor = Param("tail_color", Color.WhiteSmoke);
             var cellFmt = new StringFormat(StringFormatFlags.DirectionRightToLeft | StringFormatFlags.NoWrap)
@@ -86,10 +86,18 @@ namespace FastReport
             using (var bmp = new Bitmap(1, 1))
             using (Graphics g = Graphics.FromImage(bmp))
             {
-                for (int i = 0; i < w.Length; i++)
-                    w[i] = Math.Max(30f, rows.Select(r => g.MeasureString(r[i], font).Width)
-                        .Concat(new[] { g.MeasureString(captions[i], bold).Width }).Max() + 8f);
-                float sum = w.Sum();
+                // A table wider than the page keeps every value whole: its font shrinks by the
+                // factor that its columns are too wide, until they fit.
+                float sum = float.MaxValue;
+                for (float scale = 1f; sum > width && scale > 0.2f; scale *= width / sum)
+                {
+                    font = PixelFont(given, scale, FontStyle.Regular);
+                    bold = PixelFont(given, scale, FontStyle.Bold);
+                    for (int i = 0; i < w.Length; i++)
+                        w[i] = Math.Max(30f, rows.Select(r => g.MeasureString(r[i], font).Width)
+                            .Concat(new[] { g.MeasureString(captions[i], bold).Width }).Max() + 8f);
+                    sum = w.Sum();
+                }
                 for (int i = 0; i < w.Length; i++)
                 {
                     w[i] = w[i] * width / sum;
