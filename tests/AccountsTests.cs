@@ -111,7 +111,7 @@ namespace ELDEREN.Tests
         }
 
         [Fact]
-        public void Card_adds_an_account_of_the_chosen_kind_and_edits_it()
+        public void Card_adds_an_account_of_the_chosen_kind_and_edits_it_and_the_list_shows_each_at_once()
         {
             string name = "مصروف جديد " + tag;
             Search(tag);
@@ -125,7 +125,6 @@ namespace ELDEREN.Tests
             DataRow row = DAL_General.select("select * from factory where name = @name", name).Rows[0];
             Assert.Equal(8, row["ty"]);
             Assert.Equal("e" + tag, row["custm_code"]);
-            Ui.Call(Accounts, "btn_refresh_Click");
             Assert.Equal(new[] { "مصروف " + tag, name }, Names);
 
             Search(name);
@@ -136,6 +135,7 @@ namespace ELDEREN.Tests
                 Ui.Call(card, "btn_save_Click");
             });
             Assert.Equal(name + " معدل", DAL_General.select("select name from factory where fid = @fid", row["fid"]).Rows[0][0]);
+            Assert.Equal(new[] { name + " معدل" }, Names);
         }
 
         [Fact]

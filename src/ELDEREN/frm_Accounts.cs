@@ -234,6 +234,7 @@ namespace ELDEREN
                 Fast_Reports.Report_New_Account frma_form = new Fast_Reports.Report_New_Account(int.Parse(this.trv_accounts.SelectedNode.Name.Split('#')[2]),this.trv_accounts.SelectedNode.Parent.Text,Settings.Default.var_user_type==-9||Accounts.frm_Account.FLAG_ID != MDI.FLG_CASH);
                 frma_form.opennedform = this;
                 frma_form.new_form();
+                this.btn_refresh_Click(sender, e);
             }
             else
             {
@@ -252,6 +253,7 @@ namespace ELDEREN
                 Fast_Reports.Report_New_Account frmct = new Fast_Reports.Report_New_Account(int.Parse(this.trv_accounts.SelectedNode.Name.Split('#')[2]), this.trv_accounts.SelectedNode.Parent.Text, Settings.Default.var_user_type == -9 || Accounts.frm_Account.FLAG_ID != MDI.FLG_CASH, int.Parse(this.dgv_details.CurrentRow.Cells["inner_id"].Value.ToString()));
                 frmct.opennedform = this;
                 frmct.new_form();
+                this.btn_refresh_Click(sender, e);
             }
             else
             {
