@@ -170,15 +170,24 @@ namespace ComponentFactory.Krypton.Toolkit
     {
         public List<ButtonSpecAny> ButtonSpecs { get; } = new List<ButtonSpecAny>();
         public PaletteState StateCommon { get; } = new PaletteState();
+        bool loaded;
 
         /// <summary>
         /// Shows the button specs at the right end of a bar across the top of the window, which
         /// grows by its height (the controls placed by position move down by as much).
         /// Under Mono, which lays tool strips out left to right whatever their RightToLeft, the
-        /// right-to-left tool strips are mirrored as Windows does.
+        /// right-to-left tool strips are mirrored as Windows does, and error marks show above the
+        /// controls beside them, as on Windows (Mono puts them under).
         /// </summary>
         protected override void OnLoad(EventArgs e)
         {
+            // A form shown again (as the lock window is) keeps the bar and mirroring of its first Load.
+            if (loaded)
+            {
+                base.OnLoad(e);
+                return;
+            }
+            loaded = true;
             if (Type.GetType("Mono.Runtime") != null)
                 Mirror(this);
             if (ButtonSpecs.Count > 0)
@@ -205,6 +214,11 @@ namespace ComponentFactory.Krypton.Toolkit
 
         static void Mirror(Control parent)
         {
+            parent.ControlAdded += (s, a) =>
+            {
+                if (a.Control.GetType().Name == "ErrorWindow")
+                    a.Control.VisibleChanged += (w, v) => a.Control.BringToFront();
+            };
             foreach (Control control in parent.Controls)
             {
                 if (control is ToolStrip strip && strip.RightToLeft == RightToLeft.Yes)
@@ -375,9 +389,19 @@ namespace ComponentFactory.Krypton.Toolkit
         protected override void OnEnter(EventArgs e)
         {
             base.OnEnter(e);
-            DataGridViewColumn first = Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).FirstOrDefault();
-            if (CurrentCell == null && Rows.Count > 0 && first != null)
-                CurrentCell = Rows[0].Cells[first.Index];
+            if (CurrentCell == null && Rows.Count > 0 && FirstColumn != null)
+                CurrentCell = Rows[0].Cells[FirstColumn.Index];
+        }
+
+        DataGridViewColumn FirstColumn => Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).FirstOrDefault();
+
+        /// <summary>A click on a row's header makes that row current, as on .NET: Mono only selects it.</summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            HitTestInfo hit = HitTest(e.X, e.Y);
+            if (hit.Type == DataGridViewHitTestType.RowHeader && hit.RowIndex >= 0 && CurrentCell?.RowIndex != hit.RowIndex && FirstColumn != null)
+                SetCurrentCellAddressCore(CurrentCell?.ColumnIndex ?? FirstColumn.Index, hit.RowIndex, false, true, true);
+            base.OnMouseDown(e);
         }
 
         protected override void OnBindingContextChanged(EventArgs e)
