@@ -214,6 +214,7 @@ namespace ComponentFactory.Krypton.Toolkit
 
         static void Mirror(Control parent)
         {
+            // Mono's error mark is a control added beside the one in error; it is raised when shown.
             parent.ControlAdded += (s, a) =>
             {
                 if (a.Control.GetType().Name == "ErrorWindow")
@@ -389,8 +390,8 @@ namespace ComponentFactory.Krypton.Toolkit
         protected override void OnEnter(EventArgs e)
         {
             base.OnEnter(e);
-            if (CurrentCell == null && Rows.Count > 0 && FirstColumn != null)
-                CurrentCell = Rows[0].Cells[FirstColumn.Index];
+            if (CurrentCell == null && Rows.Count > 0 && FirstColumn is DataGridViewColumn first)
+                CurrentCell = Rows[0].Cells[first.Index];
         }
 
         DataGridViewColumn FirstColumn => Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).FirstOrDefault();
@@ -399,8 +400,8 @@ namespace ComponentFactory.Krypton.Toolkit
         protected override void OnMouseDown(MouseEventArgs e)
         {
             HitTestInfo hit = HitTest(e.X, e.Y);
-            if (hit.Type == DataGridViewHitTestType.RowHeader && hit.RowIndex >= 0 && CurrentCell?.RowIndex != hit.RowIndex && FirstColumn != null)
-                SetCurrentCellAddressCore(CurrentCell?.ColumnIndex ?? FirstColumn.Index, hit.RowIndex, false, true, true);
+            if (hit.Type == DataGridViewHitTestType.RowHeader && hit.RowIndex >= 0 && CurrentCell?.RowIndex != hit.RowIndex && FirstColumn is DataGridViewColumn first)
+                SetCurrentCellAddressCore(CurrentCell?.ColumnIndex ?? first.Index, hit.RowIndex, false, true, true);
             base.OnMouseDown(e);
         }
 
