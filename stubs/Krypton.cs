@@ -390,6 +390,37 @@ namespace ComponentFactory.Krypton.Toolkit
         protected override void OnEnter(EventArgs e)
         {
             base.OnEnter(e);
+            MakeFirstCellCurrent();
+        }
+
+        /// <summary>
+        /// Binding makes the first shown cell current too, as on .NET: Mono leaves none on an empty
+        /// table. The new row is begun only when the user moves onto it or edits it.
+        /// </summary>
+        protected override void OnDataSourceChanged(EventArgs e)
+        {
+            base.OnDataSourceChanged(e);
+            KeepBinding(MakeFirstCellCurrent);
+        }
+
+        /// <summary>
+        /// An edit on the new row begins the row first, as entering it does, and is then taken by
+        /// the begun row: the new row can be current without being begun once an empty table is bound.
+        /// </summary>
+        protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
+        {
+            if (e.RowIndex != NewRowIndex || !(DataSource is System.Data.DataTable))
+            {
+                base.OnCellBeginEdit(e);
+                return;
+            }
+            e.Cancel = true;
+            OnUserAddedRow(null);
+            BeginEdit(true);
+        }
+
+        void MakeFirstCellCurrent()
+        {
             if (CurrentCell == null && Rows.Count > 0 && FirstColumn is DataGridViewColumn first)
                 CurrentCell = Rows[0].Cells[first.Index];
         }

@@ -139,12 +139,22 @@ namespace ELDEREN.Tests
         }
 
         [Fact]
-        public void A_typed_row_without_an_account_is_not_saved()
+        public void A_typed_row_without_an_account_is_not_saved_and_may_not_be_deleted()
         {
             int row = NewRow(0);
             Assert.True(Type(row, "pay_from", 70));
             Assert.Equal(0, Grid.Rows[row].Cells["pay_id"].Value);
             Assert.Empty(DAL_General.select("select * from payment where pay_date=@day", day).Rows);
+            Assert.Equal(new[] { "لا يمكن حذف هذا البند" }, Ui.Answer(() => Ui.Call(box, "men_delete_Click")));
+        }
+
+        [Fact]
+        public void On_a_day_changed_to_without_entries_the_account_list_takes_a_click_and_an_entry_is_stored()
+        {
+            Ui.Call(box, "dgv_materials_CellClick", new DataGridViewCellEventArgs(0, 0));
+            Assert.Equal(new[] { "لا يمكن حذف هذا البند" }, Ui.Answer(() => Ui.Call(box, "men_delete_Click")));
+            Assert.True(Type(NewRow(fid_b), "pay_to", 15));
+            Assert.Equal(15, DAL_General.select("select pay_to from payment where pay_fid=@fid and pay_date=@day", fid_b, day).Rows[0][0]);
         }
     
         [Fact]
@@ -203,6 +213,8 @@ namespace ELDEREN.Tests
             Assert.Equal(new[] { "100.00", "0.00", "100.00" }, new[] { Total("txt_loaner"), Total("txt_madiun"), Total("txt_balance") });
             Assert.Equal(-100, Balance(fid_a, "balance"));
             Assert.Equal(2, DAL_General.select("select * from logs where log_pk=@id and log_ope_id=@ope", id, (int)DAL_LOGS.log_ty.box_delete).Rows.Count);
+            Assert.Equal(0, Grid.CurrentCell.RowIndex);
+            Ui.Call(box, "dgv_materials_CellClick", new DataGridViewCellEventArgs(0, 0));
 
             Ui.Call(box, "btn_refresh_Click");
             Assert.NotEqual(name, Grid.Rows[0].Cells["pay_note"].Value);

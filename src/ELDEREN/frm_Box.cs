@@ -692,8 +692,8 @@ namespace ELDEREN
             // it, the click does nothing.
             if (!( GeneralProcedures.privLoad("كتابة وطباعة القبض والصرف") == "نعم")) return;
 
-            // A row with no pay_id has never been saved, so there is nothing to delete.
-            if (Convert.IsDBNull(dgv_details.CurrentRow.Cells["pay_id"].Value))
+            // A row with no pay_id or a pay_id of 0 has never been saved, so there is nothing to delete.
+            if (Convert.IsDBNull(dgv_details.CurrentRow.Cells["pay_id"].Value) || Convert.ToInt32(dgv_details.CurrentRow.Cells["pay_id"].Value) == 0)
             {
                 MessageBox.Show("لا يمكن حذف هذا البند", "المعذره", MessageBoxButtons.OK);
             }
@@ -702,6 +702,7 @@ namespace ELDEREN
                 DialogResult result = MessageBox.Show("هل تريد فعلا حذف هذا البند", "حذف البند", MessageBoxButtons.YesNo);
                 if (result == DialogResult.Yes)
                 {
+                    Point at = dgv_details.CurrentCellAddress;
                     if (cbo_currency.SelectedValue.ToString() == DAL_General.dt_currency.Rows[0]["cur_id"].ToString())
                     {
                         ////////////تسجيل عملية الغاء البند
@@ -742,6 +743,10 @@ namespace ELDEREN
                         calc_box_dollar();
                         calc_footers_dollar();
                     }
+                    // The current cell goes to the entry now at the deleted one's place, else to the last entry left.
+                    int last = dgv_details.Rows.Count - (dgv_details.AllowUserToAddRows ? 2 : 1);
+                    if (dgv_details.Rows.Count > 0)
+                        dgv_details.CurrentCell = dgv_details[at.X, Math.Max(0, Math.Min(at.Y, last))];
                 }
             }
         }
@@ -1349,7 +1354,6 @@ namespace ELDEREN
             // leaves the colour unchanged.
             if (Convert.IsDBNull(dgv_details.Rows[e.RowIndex].Cells[var_money].Value) == false)
             {
-                double value = Convert.ToDouble(dgv_details.Rows[e.RowIndex].Cells[var_money].Value);
                 if ((int)dgv_details.Rows[e.RowIndex].Cells[3].Value == 0)
                 {
                     e.CellStyle.ForeColor = Color.Blue;
