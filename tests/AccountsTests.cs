@@ -153,17 +153,21 @@ namespace ELDEREN.Tests
         public void Delete_asks_with_the_count_of_operations_and_removes_the_account_with_them()
         {
             Search(tag);
+            // The picked second row is still the one taken after its card is saved.
+            Grid.CurrentCell = Grid.Rows[1].Cells["name"];
+            Ui.Modal<Report_New_Account>(() => Ui.Call(Accounts, "men_update_Click"), card => Ui.Call(card, "btn_save_Click"));
+            Assert.Equal(new[] { "هل تريد حذف الحساب" }, Ui.Answer(() => Ui.Call(Accounts, "men_delete_Click"), answer: DialogResult.Yes));
+            Assert.Equal(new[] { "تاجر أ " + tag }, Names);
+
             string prompt = Ui.Answer(() => Ui.Call(Accounts, "men_delete_Click"), answer: DialogResult.No).Single();
             Assert.StartsWith("هناك \t3\t عملية", prompt);
             Assert.EndsWith("\"فاتورة مبيع\"::\"" + DAL_General.select("select min(bil_id_pk) from bill where fid = @fid", trader).Rows[0][0] + "\"", prompt);
-            Assert.Equal(new[] { "تاجر أ " + tag, "تاجر ب " + tag }, Names);
+            Assert.Equal(new[] { "تاجر أ " + tag }, Names);
 
             Ui.Answer(() => Ui.Call(Accounts, "men_delete_Click"), answer: DialogResult.Yes);
             Assert.Empty(DAL_General.select("select * from bill where fid = @fid", trader).Rows);
             Assert.Equal(9, Kinds.Length);
-            Assert.Equal(new[] { "تاجر ب " + tag }, Names);
-
-            Assert.Equal(new[] { "هل تريد حذف الحساب" }, Ui.Answer(() => Ui.Call(Accounts, "men_delete_Click"), answer: DialogResult.Yes));
+            Assert.Empty(Names);
             Assert.Empty(DAL_General.select("select * from factory where fid in (@trader, @other)", trader, other_trader).Rows);
         }
 

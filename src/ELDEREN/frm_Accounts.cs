@@ -436,7 +436,10 @@ namespace ELDEREN
                 this.dt.Columns.Add("empty");
             this.dgv_details.DataSource = dt;
             if(tem_chck<dgv_details.RowCount)
+            {
+                this.dgv_details.CurrentCell = this.dgv_details.Rows[tem_chck].Cells[dgv_details.CurrentCell.ColumnIndex];
                 this.dgv_details.Rows[tem_chck].Selected = true;
+            }
             if (dt.Columns.Contains("empty"))
                 dt.Columns.Remove("empty");
         }
