@@ -84,8 +84,12 @@ namespace FastReport
             float[] w = new float[cols.Count];
             float headerH = 0f, capH = rowH;
             using (var bmp = new Bitmap(1, 1))
-            using (Graphics g = Graphics.FromImage(bmp))
+            using (Graphics g = Graphics.FromImage(bmp), pdf = Graphics.FromImage(bmp))
             {
+                // A PDF page is drawn at a higher dpi, where a pixel font can come out wider: each
+                // text is measured at both, and its column takes the wider.
+                pdf.ScaleTransform(FastReport.Export.Pdf.PDFExport.Dpi / 96f, FastReport.Export.Pdf.PDFExport.Dpi / 96f);
+                float Measure(string text, Font f) => Math.Max(g.MeasureString(text, f).Width, pdf.MeasureString(text, f).Width);
                 // A table wider than the page keeps every value whole: its font shrinks by the
                 // factor that its columns are too wide, until they fit.
                 float sum = float.MaxValue;
@@ -94,8 +98,8 @@ namespace FastReport
                     font = PixelFont(given, scale, FontStyle.Regular);
                     bold = PixelFont(given, scale, FontStyle.Bold);
                     for (int i = 0; i < w.Length; i++)
-                        w[i] = Math.Max(30f, rows.Select(r => g.MeasureString(r[i], font).Width)
-                            .Concat(new[] { g.MeasureString(captions[i], bold).Width }).Max() + 8f);
+                        w[i] = Math.Max(30f, rows.Select(r => Measure(r[i], font))
+                            .Concat(new[] { Measure(captions[i], bold) }).Max() + 8f);
                     sum = w.Sum();
                 }
                 for (int i = 0; i < w.Length; i++)
@@ -310,9 +314,10 @@ namespace FastReport.Export.Pdf
     /// <summary>Writes one PDF page per prepared page, each as an image of the page drawn at 150 dpi.</summary>
     public class PDFExport : ExportBase
     {
+        internal const float Dpi = 150f;
+
         internal override void Write(Report report, string fileName)
         {
-            const float Dpi = 150f;
             using (var doc = new PdfSharp.Pdf.PdfDocument())
             {
                 foreach (PreparedPage p in report.Prepared)
