@@ -427,12 +427,15 @@ namespace ComponentFactory.Krypton.Toolkit
 
         DataGridViewColumn FirstColumn => Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).FirstOrDefault();
 
-        /// <summary>A click on a row's header makes that row current, as on .NET: Mono only selects it.</summary>
+        /// <summary>
+        /// A click on a row's header makes that row current, in the current cell's column or, when that
+        /// column is hidden, the first shown one, as on .NET: Mono only selects it.
+        /// </summary>
         protected override void OnMouseDown(MouseEventArgs e)
         {
             HitTestInfo hit = HitTest(e.X, e.Y);
             if (hit.Type == DataGridViewHitTestType.RowHeader && hit.RowIndex >= 0 && CurrentCell?.RowIndex != hit.RowIndex && FirstColumn is DataGridViewColumn first)
-                SetCurrentCellAddressCore(CurrentCell?.ColumnIndex ?? first.Index, hit.RowIndex, false, true, true);
+                SetCurrentCellAddressCore(CurrentCell?.OwningColumn.Visible == true ? CurrentCell.ColumnIndex : first.Index, hit.RowIndex, false, true, true);
             base.OnMouseDown(e);
         }
 

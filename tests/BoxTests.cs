@@ -139,13 +139,17 @@ namespace ELDEREN.Tests
         }
 
         [Fact]
-        public void A_typed_row_without_an_account_is_not_saved_and_may_not_be_deleted()
+        public void A_typed_row_without_an_account_is_not_saved_takes_no_note_and_may_not_be_deleted()
         {
             int row = NewRow(0);
             Assert.True(Type(row, "pay_from", 70));
             Assert.Equal(0, Grid.Rows[row].Cells["pay_id"].Value);
+            Assert.False(Type(row, "pay_note", name));
             Assert.Empty(DAL_General.select("select * from payment where pay_date=@day", day).Rows);
             Assert.Equal(new[] { "لا يمكن حذف هذا البند" }, Ui.Answer(() => Ui.Call(box, "men_delete_Click")));
+
+            Ui.Get<ComboBox>(box, "cbo_currency").SelectedIndex = 1;
+            Assert.False(Type(Grid.NewRowIndex, "pay_note", name));
         }
 
         [Fact]

@@ -952,7 +952,7 @@ namespace ELDEREN
                     else if (e.ColumnIndex == 4)
                     {
                         // A note on a bill-linked row is editable only when pay_from is DBNull.
-                        // Notes on unlinked rows are always editable.
+                        // Notes on other rows are editable once saved (pay_id not 0).
                         if (Convert.IsDBNull(dgv_details.Rows[e.RowIndex].Cells["sup_bill_id_pk"].Value) == false && (int)dgv_details.Rows[e.RowIndex].Cells["sup_bill_id_pk"].Value != 0)
                         {
                             if (Convert.IsDBNull(dgv_details.Rows[e.RowIndex].Cells["pay_from"].Value))
@@ -999,7 +999,7 @@ namespace ELDEREN
                         }
                         else
                         {
-                            e.Cancel = false;
+                            e.Cancel = Convert.ToInt32(dgv_details.Rows[e.RowIndex].Cells["pay_id"].Value) == 0;
                         }
                     }
                 }
@@ -1181,7 +1181,7 @@ namespace ELDEREN
                         }
                         else
                         {
-                            e.Cancel = false;
+                            e.Cancel = Convert.ToInt32(dgv_details.Rows[e.RowIndex].Cells["pay_id"].Value) == 0;
                         }
                     }
                 }
