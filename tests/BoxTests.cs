@@ -74,6 +74,12 @@ namespace ELDEREN.Tests
             return true;
         }
 
+        /// <summary>Presses Escape on the grid with no cell in edit.</summary>
+        void Escape()
+        {
+            typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(Grid, new object[] { new KeyEventArgs(Keys.Escape) });
+        }
+
         static int Balance(int fid, string column)
         {
             return Convert.ToInt32(DAL_General.select("select " + column + " from factory where fid=@fid", fid).Rows[0][0]);
@@ -145,11 +151,13 @@ namespace ELDEREN.Tests
             Assert.True(Type(row, "pay_from", 70));
             Assert.Equal(0, Grid.Rows[row].Cells["pay_id"].Value);
             Assert.False(Type(row, "pay_note", name));
+            Escape();
             Assert.Empty(DAL_General.select("select * from payment where pay_date=@day", day).Rows);
             Assert.Equal(new[] { "لا يمكن حذف هذا البند" }, Ui.Answer(() => Ui.Call(box, "men_delete_Click")));
 
             Ui.Get<ComboBox>(box, "cbo_currency").SelectedIndex = 1;
             Assert.False(Type(Grid.NewRowIndex, "pay_note", name));
+            Escape();
         }
 
         [Fact]
@@ -197,7 +205,7 @@ namespace ELDEREN.Tests
             DataGridViewRow entry = Grid.Rows[4];
             Grid.CurrentCell = entry.Cells["pay_to"];
             entry.Cells["pay_to"].Value = 99;
-            typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(Grid, new object[] { new KeyEventArgs(Keys.Escape) });
+            Escape();
             Assert.Equal(25, entry.Cells["pay_to"].Value);
             Assert.Equal(id, entry.Cells["pay_id"].Value);
         }

@@ -843,13 +843,13 @@ namespace ELDEREN
         private void dgv_details_KeyDown(object sender, KeyEventArgs e)
         {
          
-            if (e.KeyCode == Keys.Escape)
+            // Only a stored row (pay_id neither DBNull nor 0) has anything to restore.
+            if (e.KeyCode == Keys.Escape && !Convert.IsDBNull(dgv_details.CurrentRow.Cells["pay_id"].Value) && Convert.ToInt32(dgv_details.CurrentRow.Cells["pay_id"].Value) != 0)
             {
                 int pk = (int)(sender as DataGridView).CurrentRow.Cells["pay_id"].Value;
                 dal_box.payment_getbyid(pk, 1,1, 0);
                 // Escape restores the row's stored receipt and payment from the database, with
-                // CellEndEdit detached so the restore is not treated as a user edit. The row must
-                // already have an integer pay_id, because the cast throws on DBNull.
+                // CellEndEdit detached so the restore is not treated as a user edit.
                 this.dgv_details.CellEndEdit -= (this.dgv_details_CellEndEdit);
                 dgv_details.CurrentRow.Cells["pay_from"].Value = dal_box.dt_from.Rows[0]["pay_from"];
                 dgv_details.CurrentRow.Cells["pay_to"].Value = dal_box.dt_from.Rows[0]["pay_to"];
