@@ -112,5 +112,16 @@ from bill b inner join bill_details d on d.bil_id_pk = b.bil_id_pk where d.med_i
             Assert.Equal(16000m, decimal.Parse(cost.sp));
             Assert.Equal(0m, decimal.Parse(cost.dolar));
         }
+
+        [Fact]
+        public void A_balance_that_is_not_whole_boxes_is_spread_over_the_lots_as_it_is()
+        {
+            // 2 boxes, then 15 parts, then a sale of 10 parts leave 25 parts: 15 of the newer lot and 10 of the older.
+            Bill(0, DateTime.Today.AddDays(-20), 0, 0, 2, 0, 1000);
+            Bill(0, DateTime.Today.AddDays(-10), 0, 1, 15, 0, 120);
+            Bill(2, DateTime.Today.AddDays(-5), 0, 1, 10, 0, 200);
+            var cost = Cost(Bill(2, DateTime.Today, 0, 1, 25, 0, 200));
+            Assert.Equal(new[] { new object[] { 10, 100m, "ل.س" }, new object[] { 15, 120m, "ل.س" } }, cost.lines);
+        }
     }
 }

@@ -26,7 +26,7 @@ namespace ELDEREN
             // BALANCE is per medicine in the smaller unit. It sums quantity plus DET_SHOW on every
             // bill up to the bill date, other than this bill. Rows with DET_kind 0 are multiplied
             // by med_unit2_num, so 3 with med_unit2_num 10 counts as 30.
-            DataTable dt_balance = DAL.DAL_General.select(@"SELECT Int(Sum((BILL_DETAILS.DET_QUNTITY+BILL_DETAILS.DET_SHOW)*IIf([DET_kind]=0,med_unit2_num,1)))+ Sum((BILL_DETAILS.DET_QUNTITY+BILL_DETAILS.DET_SHOW)*IIf([DET_kind]=0,med_unit2_num,1)) Mod (MED_UNIT2_NUM) AS BALANCE, BILL_DETAILS.MED_ID
+            DataTable dt_balance = DAL.DAL_General.select(@"SELECT Int(Sum((BILL_DETAILS.DET_QUNTITY+BILL_DETAILS.DET_SHOW)*IIf([DET_kind]=0,med_unit2_num,1))/MED_UNIT2_NUM)*MED_UNIT2_NUM+ Sum((BILL_DETAILS.DET_QUNTITY+BILL_DETAILS.DET_SHOW)*IIf([DET_kind]=0,med_unit2_num,1)) Mod (MED_UNIT2_NUM) AS BALANCE, BILL_DETAILS.MED_ID
 FROM BILL INNER JOIN (BILL_DETAILS INNER JOIN MEDICIN ON BILL_DETAILS.MED_ID = MEDICIN.MED_ID) ON BILL.BIL_ID_PK = BILL_DETAILS.BIL_ID_PK
 WHERE bil_date<=(select parm1  from query_date) and MEDICIN.med_id in (" + medicin_id + ") and bill.bil_id_pk<>" + bil_id + @"  GROUP BY BILL_DETAILS.MED_ID, MEDICIN.MED_UNIT2_NUM");
 
