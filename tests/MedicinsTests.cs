@@ -206,6 +206,12 @@ namespace ELDEREN.Tests
             using (var zip = System.IO.Compression.ZipFile.OpenRead(xlsx))
             using (var reader = new StreamReader(zip.GetEntry("xl/sharedStrings.xml").Open()))
                 Assert.Contains(name, reader.ReadToEnd());
+
+            // Print options that cannot be read are told, not passed over.
+            string option = DAL_General.dgv_print_option;
+            DAL_General.dgv_print_option = "";
+            try { Assert.Single(Ui.Answer(() => Ui.Call(catalogue, "btn_print_Click"))); }
+            finally { DAL_General.dgv_print_option = option; }
         }
     }
 }

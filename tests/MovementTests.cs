@@ -152,6 +152,8 @@ namespace ELDEREN.Tests
             Ui.Call(viewer, "btn_refresh_Click");
             DataTable body = Ui.Get<Report>(viewer, "report").GetDataSource("D").Table;
             Assert.Equal(new object[] { "نعم", "" }, body.Rows.Cast<DataRow>().Select(r => r["med_stop"]).ToArray());
+            // A report without its settings row says why.
+            Assert.Single(Ui.Answer(() => new reportview_dgv(dt, grid, null, "", grid)));
         }
     }
 }

@@ -144,9 +144,9 @@ namespace ELDEREN
                 flow_panel.Controls.Add(pnl_buttons);
                 Fill_Report();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
 
 

@@ -29,8 +29,8 @@ namespace ELDEREN
             dgv_for_export = export_dgv;
 
             // Any failure here, such as a missing settings row, fewer than nine option fields or a
-            // non-numeric value, is swallowed, and the form keeps its designer defaults with no
-            // report filled.
+            // non-numeric value, is shown in a message, and the form keeps its designer defaults
+            // with no report filled.
             try
             {
                 DataTable setting_form = DAL.DAL_General.select("select * from setting_forms where form_name='medicin'");
@@ -157,8 +157,9 @@ namespace ELDEREN
 
                 Fill_Report();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
