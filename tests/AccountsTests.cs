@@ -91,6 +91,15 @@ namespace ELDEREN.Tests
 
             Ui.Call(Accounts, "txt_search_Leave");
             Assert.Equal(Convert.ToInt32(DAL_General.select("select count(*) from factory where ty = 5").Rows[0][0]), Names.Length);
+
+            // All on the locals keeps to their kind; a double click on the root shows the first kind.
+            Account("محلي " + tag, 7);
+            Search(tag);
+            Tree.SelectedNode = Kind("المحلتين");
+            Ui.Get<CheckBox>(Accounts, "chk_all").Checked = false;
+            Assert.Equal(new[] { "محلي " + tag }, Names);
+            Ui.Call(Accounts, "trv_accounts_NodeMouseDoubleClick", new TreeNodeMouseClickEventArgs(Tree.SelectedNode = Tree.Nodes[0], MouseButtons.Left, 2, 0, 0));
+            Assert.Equal(new[] { "تاجر أ " + tag, "تاجر ب " + tag }, Names);
         }
 
         [Fact]

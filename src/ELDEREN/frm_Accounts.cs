@@ -329,6 +329,7 @@ namespace ELDEREN
 
                     }
                     GET_Current_dt(account_node);
+                    SELECT();
                 }
             }
             catch { }
@@ -370,7 +371,7 @@ namespace ELDEREN
                     }
                     else
                     {
-                        if (search.Nodes[i != 0 ? i - 1 : 0].Tag.ToString().Split(';')[search.Nodes[i != 0 ? i - 1 : 0].Tag.ToString().Split(';').GetLength(0) - 1] == (previous_position(position) - 1).ToString())
+                        if (last.Nodes[i != 0 ? i - 1 : 0].Tag.ToString().Split(';')[last.Nodes[i != 0 ? i - 1 : 0].Tag.ToString().Split(';').GetLength(0) - 1] == (previous_position(position) - 1).ToString())
                             return last.Nodes[i != 0 ? i - 1 : 0];
                     }
                     search = null;
@@ -608,9 +609,9 @@ namespace ELDEREN
         {
             // Node text to SELECT type: the quantities list gives 0 when chk_all is checked and 1
             // otherwise; commercial gives 3, opening balances 4, suppliers 0, cash 1, capital 2,
-            // expenses 5, revenues 6, the "محلتين" text 7, and any other text 0. Matching is on
+            // expenses 5, revenues 6, "المحلتين" 7, and any other text 0. Matching is on
             // the exact string, so a changed node caption changes the type.
-            return e != "قائمة الكميات" ? e != "الحسابات التجارية" ? e != "الأرصدة الافتتاحية" ? e != "جميع الحسابات الموردين" && e != "جميع الحسابات الموردين" ? e != "الحسابات النقدية" ? e != "حسابات الراسمال" ? e != "جميع المصاريف" ? e != "جميع الايرادات" ? e != "محلتين" ? 0 : 7 : 6 : 5 : 2 : 1 : 0 : 4 : 3 : chk_all.Checked ? 0 : 1;
+            return e != "قائمة الكميات" ? e != "الحسابات التجارية" ? e != "الأرصدة الافتتاحية" ? e != "جميع الحسابات الموردين" && e != "جميع الحسابات الموردين" ? e != "الحسابات النقدية" ? e != "حسابات الراسمال" ? e != "جميع المصاريف" ? e != "جميع الايرادات" ? e != "المحلتين" ? 0 : 7 : 6 : 5 : 2 : 1 : 0 : 4 : 3 : chk_all.Checked ? 0 : 1;
         }
         #endregion
 
