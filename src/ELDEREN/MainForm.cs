@@ -276,11 +276,9 @@ namespace ELDEREN
         #region load day name
         // Day and month names are mapped by hand instead of taken from an Arabic culture, so the
         // labels come out the same whatever culture the machine runs under.
-        string day_name = DateTimeFormatInfo.CurrentInfo.GetDayName(
+        string day_name = DateTimeFormatInfo.InvariantInfo.GetDayName(
                    DateTime.Now.DayOfWeek);
-        // GetDayName uses the current culture, so the English comparisons only match when that
-        // culture gives English day names; any other culture falls through to the else branch,
-        // which shows the raw day name with a leading Arabic comma.
+        // GetDayName of the invariant culture gives the English day names compared below.
         if (day_name.ToLower().Equals("saturday"))
             lbl_day_name.Text = "السبت";
         else if (day_name.ToLower().Equals("sunday"))
