@@ -97,10 +97,10 @@ namespace ELDEREN
             /// parent and whose ImageIndex is 0, 3, 4, 6 or 8; only top-level nodes are searched. User type -9
             /// always passes the privilege test. Otherwise the form's Name must not be listed in
             /// user_priv while Privilege_Mdi_Flag is false, or the value read for ":fun," must
-            /// exceed 5, or get_child_(fun) must be 0. When no top-level node qualifies, the node
+            /// exceed 5, or get_child(fun) must be 0. When no top-level node qualifies, the node
             /// is never added.
             /// </summary>
-            private void Add_Node(string parent, Form no, string fun, string text, TreeView tree_view, int photo, int photo_sell, int new_flow)
+            private void Add_Node(string parent, Form form, string fun, string text, TreeView tree_view, int photo, int photo_sell, int new_flow)
             {
                 TreeNode tree_node;
                 //create new  tree node 
@@ -115,7 +115,7 @@ namespace ELDEREN
                 #endregion
                 //for get where new node should put  
                 for (int z = 0; z < tree_view.Nodes.Count; z++)
-                    if (tree_view.Nodes[z].Tag.ToString() == parent && (Settings.Default.var_user_type == -9 ||( (!MDI.user_priv.Contains(","+ no.Name+ ",") && !MDI.Privilege_Mdi_Flag) || DB.DataBaseWork.ConvertFromDoSToInt(DB.DataBaseWork.Do_Ras(MDI.user_priv,",", ":"+fun+",")) > 5 || get_child_(fun) == 0)))
+                    if (tree_view.Nodes[z].Tag.ToString() == parent && (Settings.Default.var_user_type == -9 ||( (!MDI.user_priv.Contains(","+ form.Name+ ",") && !MDI.Privilege_Mdi_Flag) || DB.DataBaseWork.ConvertFromDoSToInt(DB.DataBaseWork.Do_Ras(MDI.user_priv,",", ":"+fun+",")) > 5 || get_child(fun) == 0)))
                         if (tree_view.Nodes[z].ImageIndex == 0 || tree_view.Nodes[z].ImageIndex == 3 || tree_view.Nodes[z].ImageIndex == 4 || tree_view.Nodes[z].ImageIndex == 6 || tree_view.Nodes[z].ImageIndex == 8)
                         {
                             //add node on tree vew 
@@ -126,7 +126,7 @@ namespace ELDEREN
             }
             /// <summary>
             /// Same placement rule as the Form overload, but the privilege test uses fun itself and
-            /// has no get_child_ fallback. The node's Name is var_content, not fun.
+            /// has no get_child fallback. The node's Name is var_content, not fun.
             /// </summary>
             private void Add_Node(string parent,string fun, string var_content, string text, TreeView trv_where, int photo, int photo_sell, int new_flow)
             {
@@ -162,7 +162,7 @@ namespace ELDEREN
           /// Sccount yields 6. Values not listed yield 0, which lets the Form overload of Add_Node
           /// skip its privilege test.
           /// </summary>
-          sbyte get_child_(string child_val)
+          sbyte get_child(string child_val)
           {
               sbyte child = 0;
               if (child_val == Settings.Default.everyNote || child_val == Settings.Default.everyReciept)
@@ -205,7 +205,7 @@ namespace ELDEREN
                 if(row_count==0)
                      out_stirng= "هل تريد حذف الحساب";
                 else
-                    out_stirng="هناك \t"+row_count.ToString()+ "\t عملية مرتبطة بهذا الحساب ١ سوف يتم حذفها ايضاً وهي" + (int.Parse(Settings.Default.var_user_type.ToString()) == 1 ? "\"" + general_dt.Rows[0]["type"].ToString() + "\"" : System.String.Empty) + "::\"" + general_dt.Rows[0]["invice_num"].ToString() + "\"";
+                    out_stirng="هناك \t"+row_count.ToString()+ "\t عملية مرتبطة بهذا الحساب ١ سوف يتم حذفها ايضاً وهي" + (Settings.Default.var_user_type == 1 ? "\"" + general_dt.Rows[0]["type"].ToString() + "\"" : System.String.Empty) + "::\"" + general_dt.Rows[0]["invice_num"].ToString() + "\"";
                     
                 // The default button is No, so pressing Enter never deletes.
                 DialogResult result = MessageBox.Show(out_stirng, NotesCls.errors.delete, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
@@ -267,11 +267,11 @@ namespace ELDEREN
             // Takes the first row of MDI.fun_dt_1 whose call column equals fun and returns its
             // cover column. It throws when no row matches; the caller casts the result to an
             // ImageList.
-            object await_(string fun) { return MDI.fun_dt_1.Select("call='" + fun + "'")[0]["cover"]; }
+            object cover_of(string fun) { return MDI.fun_dt_1.Select("call='" + fun + "'")[0]["cover"]; }
             // Needs current_trw_node with a parent and a current grid row. The form key is parent
             // Name + "#" + node Name. The class is frm_Account only when the selected node's text
             // is exactly "تجارية".
-            DB.Mdi_Open_Fun.open_any_form(DB.Mdi_Open_Fun.path + "\\Accounts\\", current_trw_node.Parent.Name + "#" + current_trw_node.Name, trv_accounts.SelectedNode.Text == "تجارية" ? "ELDEREN.Accounts.frm_Account" : "ELDEREN.Accounts.Activity_Manager", this.MdiParent, "", "", dgv_details.CurrentRow.Cells["inner_id"].Value.ToString(), dgv_details.CurrentRow.Cells["name"].Value.ToString(), dgv_details.CurrentRow.Cells["custm_code"].Value.ToString(), true, ((ImageList)(await_(current_trw_node.Name))).Images[current_trw_node.ImageIndex]);
+            DB.Mdi_Open_Fun.open_any_form(DB.Mdi_Open_Fun.path + "\\Accounts\\", current_trw_node.Parent.Name + "#" + current_trw_node.Name, trv_accounts.SelectedNode.Text == "تجارية" ? "ELDEREN.Accounts.frm_Account" : "ELDEREN.Accounts.Activity_Manager", this.MdiParent, "", "", dgv_details.CurrentRow.Cells["inner_id"].Value.ToString(), dgv_details.CurrentRow.Cells["name"].Value.ToString(), dgv_details.CurrentRow.Cells["custm_code"].Value.ToString(), true, ((ImageList)(cover_of(current_trw_node.Name))).Images[current_trw_node.ImageIndex]);
             MDI.opened_form = this;
         }
 
@@ -325,7 +325,7 @@ namespace ELDEREN
                             account_node = last_node_link_account(trv_accounts.Nodes[0].Nodes[4], node_val);
                         else if (14000 <= node_val && node_val <= 15000)
                             account_node = last_node_link_account(trv_accounts.Nodes[0].Nodes[5], node_val);
-                        node_val = account_node == null ? node_val = 0 : int.Parse(account_node.Tag.ToString());
+                        node_val = account_node == null ? 0 : int.Parse(account_node.Tag.ToString());
 
                     }
                     GET_Current_dt(account_node);
@@ -601,17 +601,17 @@ namespace ELDEREN
         #region Otehr evenet 
         private void chk_all_CheckedChanged(object sender, EventArgs e)
         {
-            SELECT(type_tf_(trv_accounts.SelectedNode.Text));
+            SELECT(select_type(trv_accounts.SelectedNode.Text));
         }
 
         #region everime find  event 
-        int type_tf_(string e)
+        int select_type(string caption)
         {
             // Node text to SELECT type: the quantities list gives 0 when chk_all is checked and 1
             // otherwise; commercial gives 3, opening balances 4, suppliers 0, cash 1, capital 2,
             // expenses 5, revenues 6, "المحلتين" 7, and any other text 0. Matching is on
             // the exact string, so a changed node caption changes the type.
-            return e != "قائمة الكميات" ? e != "الحسابات التجارية" ? e != "الأرصدة الافتتاحية" ? e != "جميع الحسابات الموردين" && e != "جميع الحسابات الموردين" ? e != "الحسابات النقدية" ? e != "حسابات الراسمال" ? e != "جميع المصاريف" ? e != "جميع الايرادات" ? e != "المحلتين" ? 0 : 7 : 6 : 5 : 2 : 1 : 0 : 4 : 3 : chk_all.Checked ? 0 : 1;
+            return caption != "قائمة الكميات" ? caption != "الحسابات التجارية" ? caption != "الأرصدة الافتتاحية" ? caption != "جميع الحسابات الموردين" ? caption != "الحسابات النقدية" ? caption != "حسابات الراسمال" ? caption != "جميع المصاريف" ? caption != "جميع الايرادات" ? caption != "المحلتين" ? 0 : 7 : 6 : 5 : 2 : 1 : 0 : 4 : 3 : chk_all.Checked ? 0 : 1;
         }
         #endregion
 
