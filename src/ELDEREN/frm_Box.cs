@@ -766,7 +766,6 @@ namespace ELDEREN
                     // The report is hosted inside the parent form's controls rather than as a
                     // top-level window.
                     rep.TopLevel = false;
-                    object a = base.ParentForm.MdiChildren;
                     base.ParentForm.Controls.Add(rep);
                     rep.Show();
                 }
@@ -1523,25 +1522,25 @@ namespace ELDEREN
                     finder.setupWindow();
                     if (finder.ShowDialog() == DialogResult.OK)
                     {
-                        // Each selected row is posted with change_account_balance(false) under the
-                        // kind "قبض مجموع". Every link field is set to 0 so that it is not tied to
-                        // a bill.
-                        DataGridViewRow newRow = (DataGridViewRow)dgv_details.SelectedRows[0];
+                        // Each selected row is posted with change_account_balance(false), or its
+                        // _doller form in the second currency, under the kind "قبض مجموع". Every
+                        // link field is set to 0 so that it is not tied to a bill.
+                        DataGridViewRow selectedRow = dgv_details.SelectedRows[0];
                         DataRow[] dataRows = new DataRow[dgv_details.SelectedRows.Count];
 
                         for (int i = 0; i < dgv_details.SelectedRows.Count; i++)
                         {
-                            newRow = dgv_details.SelectedRows[i];
+                            selectedRow = dgv_details.SelectedRows[i];
                             if (cbo_currency.SelectedValue.ToString() == DAL_General.dt_currency.Rows[0]["cur_id"].ToString())
                             {
                                 dal_box.pay_kind = "قبض مجموع";
-                                dal_box.pay_id_pk = (int)newRow.Cells["pay_id"].Value;
-                                dal_box.pay_from = (int)newRow.Cells[1].Value;
-                                dal_box.pay_to = (int)newRow.Cells[2].Value;
+                                dal_box.pay_id_pk = (int)selectedRow.Cells["pay_id"].Value;
+                                dal_box.pay_from = (int)selectedRow.Cells[1].Value;
+                                dal_box.pay_to = (int)selectedRow.Cells[2].Value;
                                 // This ConvertAccount overload also receives the receipt amount
                                 // along with the account.
-                                dal_box.pay_fid = DAL_General.ConvertAccount(1, (int)newRow.Cells[1].Value, (int)newRow.Cells["pay_fid"].Value);
-                                dal_box.pay_kind_pk = (int)newRow.Cells["pay_id"].Value;
+                                dal_box.pay_fid = DAL_General.ConvertAccount(1, (int)selectedRow.Cells[1].Value, (int)selectedRow.Cells["pay_fid"].Value);
+                                dal_box.pay_kind_pk = (int)selectedRow.Cells["pay_id"].Value;
                                 dal_box.pay_pro_id = 0;
                                 dal_box.pay_po_id = 0;
                                 dal_box.pay_bill_id = 0;
@@ -1553,11 +1552,11 @@ namespace ELDEREN
                             else
                             {
                                 dal_box.pay_kind = "قبض مجموع";
-                                dal_box.pay_id_pk = (int)newRow.Cells["pay_id"].Value;
-                                dal_box.pay_from = (int)newRow.Cells[1].Value;
-                                dal_box.pay_to = (int)newRow.Cells[2].Value;
-                                dal_box.pay_fid = DAL_General.ConvertAccount(1, (int)newRow.Cells[1].Value, (int)newRow.Cells["pay_fid"].Value);
-                                dal_box.pay_kind_pk = (int)newRow.Cells["pay_id"].Value;
+                                dal_box.pay_id_pk = (int)selectedRow.Cells["pay_id"].Value;
+                                dal_box.pay_from = (int)selectedRow.Cells[1].Value;
+                                dal_box.pay_to = (int)selectedRow.Cells[2].Value;
+                                dal_box.pay_fid = DAL_General.ConvertAccount(1, (int)selectedRow.Cells[1].Value, (int)selectedRow.Cells["pay_fid"].Value);
+                                dal_box.pay_kind_pk = (int)selectedRow.Cells["pay_id"].Value;
                                 dal_box.pay_pro_id = 0;
                                 dal_box.pay_po_id = 0;
                                 dal_box.pay_bill_id = 0;
@@ -1572,8 +1571,9 @@ namespace ELDEREN
                         dal_box.pay_date = AccountingDate.accountingDate;
                         dal_box.pay_date_time = DateTime.Now;
 
-                        // One log entry is written for the whole merge, against the account chosen
-                        // in the finder. Its log_pk is the pay_id of the last row processed.
+                        // One log entry, written with both dates, stands for the whole merge,
+                        // against the account chosen in the finder. Its log_pk is the pay_id of the
+                        // last row processed.
                         dal_log.log_fac_id = finder.acc_fid;
                         dal_log.log_ope_id = (int)DAL_LOGS.log_ty.box_total;
                         dal_log.log_pk = dal_box.pay_id_pk;
@@ -1666,7 +1666,7 @@ namespace ELDEREN
         }
 
         ///////////Fuctions /////////
-        public void dt()
+        public void set_amount_headers()
         {
             if (dgv_details.Rows.Count == 0)
             {
@@ -1800,9 +1800,9 @@ namespace ELDEREN
                 calc_box_dollar();
                 calc_footers_dollar();
             }
-            // Column headers are refreshed after the data, since dt() depends on both the row
-            // count and the currency.
-            dt();
+            // Column headers are refreshed after the data, since set_amount_headers()
+            // depends on both the row count and the currency.
+            set_amount_headers();
            
         }
         public void calc_box()
