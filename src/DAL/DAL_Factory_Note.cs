@@ -5,7 +5,7 @@ using MySql.Data.MySqlClient;
 namespace ELDEREN.DAL
 {
     /// <summary>
-    /// The class name differs from the file name and stays as it stands; the class is empty.
+    /// The class is empty; nothing in the program uses it.
     /// </summary>
     public class DAL_Factory_Note
     {

@@ -84,8 +84,8 @@ namespace ELDEREN
                         boolean_colums += item.ColumnName;
                     }
                 }
-                // Load the table's rows into the clone so every cell of the retyped former-bool
-                // columns is read as a string; without it the next loop could not write text into them.
+                // Load the table's rows into the clone, where every cell of the retyped former-bool
+                // columns is read as a string that the next loop can replace with text.
                 dt.Load(dt_rows.CreateDataReader(), LoadOption.OverwriteChanges);
                 if (boolean_colums.Length > 0)
                 {

@@ -36,7 +36,7 @@ namespace ELDEREN
                 DataTable setting_form = DAL.DAL_General.select("select * from setting_forms where form_name='medicin'");
                 // The options are '#'-separated: 0 page width, 1 left margin, 2 top margin, 3 font
                 // name, 4 font size, 5 style, 6 row height, 7 and 8 header and tail ARGB colours.
-                options = DAL.DAL_General.dgv_print_option.ToString().Split('#');
+                options = DAL.DAL_General.dgv_print_option.Split('#');
                 string strfields = setting_form.Rows[0]["fields"].ToString();
                 string[] arrfields = strfields.Split(',');
                 this.txt_header.Text =setting_form.Rows[0]["header"].ToString();
@@ -127,24 +127,24 @@ namespace ELDEREN
                     if (arrfields[i] == "sn")
                         c.Checked = true;
 
-                for (int j = 0; j < (dgv as DataGridView).Columns.Count; j++)
+                for (int j = 0; j < dgv.Columns.Count; j++)
                 {
-                    if ((dgv as DataGridView).Columns[j].Visible)
+                    if (dgv.Columns[j].Visible)
                     {
                         CheckBox cbTmp = new CheckBox();
                         cbTmp.Width = 150;
                         cbTmp.Height = 20;
                         cbTmp.RightToLeft = RightToLeft.Yes;
-                        cbTmp.Text = (dgv as DataGridView).Columns[j].HeaderText;
+                        cbTmp.Text = dgv.Columns[j].HeaderText;
                         // The tag holds the column Name, which is matched against the saved field
                         // list.
-                        cbTmp.Tag = (dgv as DataGridView).Columns[j].Name;
+                        cbTmp.Tag = dgv.Columns[j].Name;
                         for (int i = 0; i < arrfields.Length; i++)
-                            if (arrfields[i] == (dgv as DataGridView).Columns[j].Name)
+                            if (arrfields[i] == dgv.Columns[j].Name)
                                 cbTmp.Checked = true;
                         flow_panel.Controls.Add(cbTmp);
                         // The colour column is always included but hidden from the user's choices.
-                        if ((dgv as DataGridView).Columns[j].Name == "med_color")
+                        if (dgv.Columns[j].Name == "med_color")
                         {
                             cbTmp.Checked = true;
                             cbTmp.Visible = false;
