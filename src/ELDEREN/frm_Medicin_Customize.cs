@@ -104,8 +104,8 @@ namespace ELDEREN
             this.dgv_All_field.RowTemplate.DefaultCellStyle.SelectionForeColor = System.Drawing.Color.Empty;
             this.dgv_All_field.RowTemplate.Height = 30;
             this.dgv_All_field.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            this.dgv_All_field.Size = new System.Drawing.Size(0x11b, 0x189);
-            this.dgv_All_field.TabIndex = 0x2a;
+            this.dgv_All_field.Size = new System.Drawing.Size(283, 393);
+            this.dgv_All_field.TabIndex = 42;
             this.chk.HeaderText = "Column1";
             this.chk.Name = "chk";
             this.col_name.HeaderText = "Column1";
@@ -120,7 +120,7 @@ namespace ELDEREN
             base.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
             base.AutoScaleMode = AutoScaleMode.Font;
             base.ButtonSpecs.AddRange(new ButtonSpecAny[] { this.c_close });
-            base.ClientSize = new System.Drawing.Size(0x11c, 0x18b);
+            base.ClientSize = new System.Drawing.Size(284, 395);
             base.ControlBox = false;
             base.Controls.Add(this.dgv_All_field);
             base.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;

@@ -43,7 +43,7 @@ namespace ELDEREN
             this.kryptonPanel1.TabIndex = 0;
             this.lbl_login_header.BackColor = Color.Transparent;
             this.lbl_login_header.Dock = DockStyle.Top;
-            this.lbl_login_header.Font = new Font("Traditional Arabic", 14.25f, FontStyle.Bold, GraphicsUnit.Point, 0xb2);
+            this.lbl_login_header.Font = new Font("Traditional Arabic", 14.25f, FontStyle.Bold, GraphicsUnit.Point, 178);
             this.lbl_login_header.ForeColor = Color.LightSlateGray;
             this.lbl_login_header.Name = "lbl_login_header";
             this.lbl_login_header.Size = new Size(300, 36);
