@@ -28,11 +28,17 @@ namespace ELDEREN.DAL
         /// <summary>Loads the currencies and the program's settings once, at the first use of the data layer.</summary>
         static DAL_General()
         {
-            dt_currency = select("select * from currency order by cur_id");
+            load_currency();
             DataTable setting = select("select * from setting");
             SELL_WITHOUT_BALANCE = System.Convert.ToBoolean(setting.Rows[0]["SELL_WITHOUT_BALANCE"]);
             DET_ENDATE_DEFAULT = System.Convert.ToInt32(setting.Rows[0]["DET_ENDATE_DEFAULT"]);
             dgv_print_option = setting.Rows[0]["dgv_print_option"].ToString();
+        }
+
+        /// <summary>Reads the currencies into dt_currency, the first (cur_id order) being the main one.</summary>
+        public static void load_currency()
+        {
+            dt_currency = select("select * from currency order by cur_id");
         }
 
         public static MySqlConnection connection()

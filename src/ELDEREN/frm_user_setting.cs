@@ -488,7 +488,7 @@ namespace ELDEREN
             DAL.DAL_General.one_op("update users set menu_settings=@menu_settings where usr_id=@usr_id", ws, DAL.DAL_General.Entered_user.usr_id);
             DAL.DAL_General.one_op("update currency set cur_name=@cur_name, cur_part=@cur_part where cur_id=@cur_id", txt_cur0.Text, chk_cur1_part.Checked ? 1 : 0, DAL.DAL_General.dt_currency.Rows[0]["cur_id"]);
             DAL.DAL_General.one_op("update currency set cur_name=@cur_name, cur_part=@cur_part where cur_id=@cur_id", txt_cur1.Text, chk_cur2_part.Checked ? 1 : 0, DAL.DAL_General.dt_currency.Rows[1]["cur_id"]);
-            DAL.DAL_General.dt_currency = DAL.DAL_General.select("select * from currency order by cur_id");
+            DAL.DAL_General.load_currency();
             DAL.DAL_General.SELL_WITHOUT_BALANCE = chk_sell_without_balance.Checked;
             DAL.DAL_General.DET_ENDATE_DEFAULT = chk_enddate.Checked ? (int)num_enddate_default.Value : 0;
             DAL.DAL_General.one_op("update setting set SELL_WITHOUT_BALANCE=@SELL_WITHOUT_BALANCE, DET_ENDATE_DEFAULT=@DET_ENDATE_DEFAULT", DAL.DAL_General.SELL_WITHOUT_BALANCE, DAL.DAL_General.DET_ENDATE_DEFAULT);
