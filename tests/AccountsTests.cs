@@ -103,6 +103,21 @@ namespace ELDEREN.Tests
         }
 
         [Fact]
+        public void With_the_root_selected_a_search_leaves_the_list_as_it_is_and_a_statement_on_an_empty_list_does_nothing()
+        {
+            Search(tag);
+            Tree.SelectedNode = Tree.Nodes[0];
+            Search("");
+            Assert.Equal(new[] { "تاجر أ " + tag, "تاجر ب " + tag }, Names);
+
+            Tree.SelectedNode = Kind("الحسابات التجارية");
+            Search("لا حساب " + tag);
+            Assert.Empty(Names);
+            Ui.Call(Accounts, "men_account_statment_Click");
+            Assert.Empty(main.MdiChildren.OfType<Activity_Manager>());
+        }
+
+        [Fact]
         public void Tree_leaves_out_the_kinds_whose_function_the_user_s_privileges_rate_5_or_less()
         {
             MainForm.Privilege_Mdi_Flag = true;

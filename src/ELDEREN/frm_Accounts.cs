@@ -224,13 +224,16 @@ namespace ELDEREN
         //New Account
         private void men_new_Click(object sender, EventArgs e)
         {
+            // The root has no kind, so nothing happens while it is selected.
+            if (this.trv_accounts.SelectedNode.Parent == null)
+                return;
             //select new flag
             int new_flag = dal_fac.Select_New_Flg();
             if (new_flag == 5)
             {
                 // The selected node's Name must contain at least three '#'-separated parts, the
-                // third an integer, and the node must have a parent. The flag is true for user
-                // type -9 or whenever frm_Account.FLAG_ID differs from MDI.FLG_CASH.
+                // third an integer. The flag is true for user type -9 or whenever
+                // frm_Account.FLAG_ID differs from MDI.FLG_CASH.
                 Fast_Reports.Report_New_Account frma_form = new Fast_Reports.Report_New_Account(int.Parse(this.trv_accounts.SelectedNode.Name.Split('#')[2]),this.trv_accounts.SelectedNode.Parent.Text,Settings.Default.var_user_type==-9||Accounts.frm_Account.FLAG_ID != MDI.FLG_CASH);
                 frma_form.opennedform = this;
                 frma_form.new_form();
@@ -244,7 +247,7 @@ namespace ELDEREN
         // Update account
         private void men_update_Click(object sender, EventArgs e)
         {
-            if (this.dgv_details.CurrentRow == null)
+            if (this.dgv_details.CurrentRow == null || this.trv_accounts.SelectedNode.Parent == null)
                 return;
             //select update flag
             int update_flag = dal_fac.Select_Edit_Flg();
@@ -268,9 +271,10 @@ namespace ELDEREN
             // cover column. It throws when no row matches; the caller casts the result to an
             // ImageList.
             object cover_of(string fun) { return MDI.fun_dt_1.Select("call='" + fun + "'")[0]["cover"]; }
-            // Needs current_trw_node with a parent and a current grid row. The form key is parent
-            // Name + "#" + node Name. The class is frm_Account only when the selected node's text
-            // is exactly "تجارية".
+            if (this.dgv_details.CurrentRow == null)
+                return;
+            // The form key is current_trw_node's parent Name + "#" + its Name. The class is
+            // frm_Account only when the selected node's text is exactly "تجارية".
             DB.Mdi_Open_Fun.open_any_form(DB.Mdi_Open_Fun.path + "\\Accounts\\", current_trw_node.Parent.Name + "#" + current_trw_node.Name, trv_accounts.SelectedNode.Text == "تجارية" ? "ELDEREN.Accounts.frm_Account" : "ELDEREN.Accounts.Activity_Manager", this.MdiParent, "", "", dgv_details.CurrentRow.Cells["inner_id"].Value.ToString(), dgv_details.CurrentRow.Cells["name"].Value.ToString(), dgv_details.CurrentRow.Cells["custm_code"].Value.ToString(), true, ((ImageList)(cover_of(current_trw_node.Name))).Images[current_trw_node.ImageIndex]);
             MDI.opened_form = this;
         }
@@ -328,7 +332,7 @@ namespace ELDEREN
                         node_val = account_node == null ? 0 : int.Parse(account_node.Tag.ToString());
 
                     }
-                    GET_Current_dt(account_node);
+                    GET_Current_dt(current_trw_node = account_node);
                     SELECT();
                 }
             }
@@ -387,12 +391,14 @@ namespace ELDEREN
         #endregion
         #region selecting from database
         /// <summary>
-        /// The node Tag must parse as an int or this throws. The method only replaces dt; the grid
-        /// shows the new rows only after SELECT() binds them. The placeholder search text is sent
-        /// as an empty filter.
+        /// The root leaves dt as it is; any other node's Tag must parse as an int or this throws.
+        /// The method only replaces dt; the grid shows the new rows only after SELECT() binds
+        /// them. The placeholder search text is sent as an empty filter.
         /// </summary>
         void GET_Current_dt(TreeNode current_flg) 
         {
+            if (current_flg.Parent == null)
+                return;
             switch (int.Parse(current_flg.Tag.ToString()))
             {
                 case 1:
