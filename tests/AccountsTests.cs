@@ -86,6 +86,8 @@ namespace ELDEREN.Tests
             Ui.Call(Accounts, "trv_accounts_KeyDown", new KeyEventArgs(Keys.Control | Keys.Up));
             Assert.Equal("قائمة الكميات", Tree.SelectedNode.Text);
             Assert.Equal(new[] { "كميات " + tag }, Names);
+            // With a cell of the list in edit, All still shows the same rows.
+            Grid.BeginEdit(false);
             Ui.Get<CheckBox>(Accounts, "chk_all").Checked = true;
             Assert.Equal(6, Names.Length);
 

@@ -456,6 +456,8 @@ namespace ELDEREN
         /// </summary>
         void SELECT(int type)
         {
+            // A cell left in edit would outlive the columns cleared below; the list stores nothing typed.
+            this.dgv_details.CancelEdit();
             switch (type)
             {
                 case 0:
